@@ -2743,7 +2743,7 @@ namespace ScreenSnip
                 // saved under the previous name and the next copy gets the new one.
                 string file = txtFile.Text + ".png";
                 string temp0 = str + "\\" + @"Temp";
-                string temp = str + "\\" + @"Temp" + @"\" + file;
+                string temp = Path.Combine(str, "Temp", file);
                 if (Directory.Exists(temp0) == false)
                 {
                     Directory.CreateDirectory(temp0);
@@ -2813,7 +2813,7 @@ namespace ScreenSnip
             string str = System.IO.Directory.GetCurrentDirectory();//'開始位置の絶対パス
             string file = txtFile.Text + ".png";
             string temp0 = str + "\\" + @"Temp";
-            string temp = str + "\\" + @"Temp" + @"\" + file;
+            string temp = Path.Combine(str, "Temp", file);
             if (Directory.Exists(temp0) == false)
             {
                 Directory.CreateDirectory(temp0);
@@ -2864,7 +2864,7 @@ namespace ScreenSnip
             string str = System.IO.Directory.GetCurrentDirectory();//'開始位置の絶対パス
             string file = txtFile.Text + ".log.png";
             string temp0 = str + "\\" + @"Temp";
-            string temp = str + "\\" + @"Temp" + @"\" + file;
+            string temp = Path.Combine(str, "Temp", file);
             if (File.Exists(temp0) == false)
             {
                 Directory.CreateDirectory(temp0);
@@ -2891,7 +2891,7 @@ namespace ScreenSnip
                 string str = System.IO.Directory.GetCurrentDirectory();//'開始位置の絶対パス
                 string file = txtFile.Text + ".log.png";
                 string temp0 = str + "\\" + @"Temp";
-                string temp = str + "\\" + @"Temp" + @"\" + file;
+                string temp = Path.Combine(str, "Temp", file);
                 if (File.Exists(temp0) == false)
                 {
                     Directory.CreateDirectory(temp0);
