@@ -1,5 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -9,11 +15,14 @@ namespace ScreenSnip.Tests
 {
     /// <summary>
     /// Runs a test on its own STA thread against a Form1 shown as Main shows it, with default
-    /// settings. The log that Form1 closes on exit is reopened for the next test.
+    /// settings and no Temp or ScreenCopy folder. The log that Form1 closes on exit is reopened
+    /// for the next test. Controls are reached through the designer's fields.
     /// </summary>
     static class Ui
     {
-        public static void Run(Action<Form1> test)
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static void Run(Action<Form1> test, Action setup = null)
         {
             Exception failure = null;
             var thread = new Thread(() =>
@@ -22,15 +31,21 @@ namespace ScreenSnip.Tests
                 {
                     if (Form1.Output000.BaseStream == null)
                         Form1.Output000 = new StreamWriter("000.txt", true);
-                    Settings.Default.Reset();
+                    foreach (var dir in new[] { "Temp", "ScreenCopy" })
+                        if (Directory.Exists(dir)) Directory.Delete(dir, true);
+                    foreach (SettingsProperty setting in Settings.Default.Properties)
+                        Settings.Default[setting.Name] = TypeDescriptor.GetConverter(setting.PropertyType)
+                            .ConvertFromInvariantString((string)setting.DefaultValue);
+                    Settings.Default.Save();
+                    setup?.Invoke();
                     var form1 = new Form1();
                     form1.Show();
                     Application.DoEvents();
                     try { test(form1); }
                     finally
                     {
-                        form1.formDrawing.Dispose();
-                        form1.Dispose();
+                        foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                            form.Dispose();
                     }
                 }
                 catch (Exception e) { failure = e; }
@@ -40,5 +55,102 @@ namespace ScreenSnip.Tests
             thread.Join();
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
         }
+
+        /// <summary>Pumps messages until the condition holds, for at most five seconds.</summary>
+        public static bool Wait(Func<bool> condition)
+        {
+            var end = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, Members);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static void Click(object owner, string item)
+        {
+            Field<ToolStripItem>(owner, item).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Raises a component's own event through its On... method.</summary>
+        public static void Raise(object target, string method, EventArgs e)
+        {
+            try
+            {
+                target.GetType().GetMethod(method, Members, null, new[] { e.GetType() }, null)
+                    .Invoke(target, new object[] { e });
+            }
+            catch (TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+            Application.DoEvents();
+        }
+
+        public static MouseEventArgs Mouse(int x, int y, int clicks = 1) =>
+            new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0);
+
+        public static void Drag(Control control, int x1, int y1, int x2, int y2)
+        {
+            Raise(control, "OnMouseDown", Mouse(x1, y1));
+            Raise(control, "OnMouseMove", Mouse(x2, y2));
+            Raise(control, "OnMouseUp", Mouse(x2, y2));
+        }
+
+        public static void DoubleClick(Control control, int x, int y) =>
+            Raise(control, "OnMouseDoubleClick", Mouse(x, y, 2));
+
+        public static void Key(Control control, Keys key, bool down = true) =>
+            Raise(control, down ? "OnKeyDown" : "OnKeyUp", new KeyEventArgs(key));
+
+        /// <summary>
+        /// Runs the action and answers each modal dialog it shows with its cancel button, or by
+        /// closing it. Mono's file dialog can hang when cancelled at once, so answers wait a second.
+        /// Returns the dialogs' type names in order.
+        /// </summary>
+        public static List<string> Dialogs(Action action)
+        {
+            var seen = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 1000 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        seen.Add(form.GetType().Name);
+                        if (form.CancelButton != null) form.CancelButton.PerformClick();
+                        else form.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return seen;
+        }
+
+        public static Bitmap Render(Control control)
+        {
+            var bitmap = new Bitmap(control.Width, control.Height);
+            control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
+            return bitmap;
+        }
+
+        public static Bitmap LoadPng(params string[] path) =>
+            new Bitmap(new MemoryStream(File.ReadAllBytes(Path.Combine(path))));
+
+        public static (int, int, int, int) Box(RectangleList r) => (r.X1, r.Y1, r.Width, r.Height);
+
+        public static (int, int, int, int) Box(EllipseList e) => (e.X1, e.Y1, e.Width, e.Height);
+
+        public static (int, int, int, int) Ends(LineList l) => (l.X1, l.Y1, l.X2, l.Y2);
     }
 }
