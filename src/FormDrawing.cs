@@ -2582,9 +2582,7 @@ namespace ScreenSnip
                         DrawCase = "MoveArrow";
                     }
                     break;
-                // The case label is spelled "CpoyArrow", which matches no DrawCase assigned
-                // anywhere in this file.
-                case "CpoyArrow":
+                case "CopyArrow":
                     {
                         DrawCase = "MoveArrow";
                     }

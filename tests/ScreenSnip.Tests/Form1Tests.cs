@@ -36,14 +36,14 @@ namespace ScreenSnip.Tests
                 Assert.True(Wait(() => !timer.Enabled));
                 var before = overlay.pictureBox1.Image;
                 overlay.MyStrings.Add(new StringList { Str1 = "old" });
-                Click(form1, "screenCopyMenu");
+                menu.PerformClick();
+                Assert.True(timer.Enabled);
+                timer.Stop();
                 Assert.False(form1.Visible);
                 Assert.NotSame(before, overlay.pictureBox1.Image);
                 Assert.Matches(new Regex(@"^\d{8}_\d{6}$"), overlay.txtFile.Text);
                 Assert.Equal(overlay.txtFile.Text, form1.FileName);
                 Assert.Empty(overlay.MyStrings);
-                Assert.True(timer.Enabled);
-                timer.Stop();
                 for (int tick = 1; tick <= 20; tick++) Raise(timer, "OnTick", EventArgs.Empty);
                 Assert.False(menu.Enabled);
                 Raise(timer, "OnTick", EventArgs.Empty);

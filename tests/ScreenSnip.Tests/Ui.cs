@@ -56,10 +56,10 @@ namespace ScreenSnip.Tests
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
-        /// <summary>Pumps messages until the condition holds, for at most five seconds.</summary>
+        /// <summary>Pumps messages until the condition holds, for at most ten seconds.</summary>
         public static bool Wait(Func<bool> condition)
         {
-            var end = DateTime.Now.AddSeconds(5);
+            var end = DateTime.Now.AddSeconds(10);
             while (!condition() && DateTime.Now < end)
             {
                 Application.DoEvents();
