@@ -63,6 +63,8 @@ namespace ScreenSnip
         {
 
             InitializeComponent();
+            // Mono gives every TextBox its own edit menu, which wins over ContextMenuStrip.
+            txtFile.ContextMenu = null;
             WindowState = FormWindowState.Maximized;
             UseDoubleBuffer();
             ControlManager.ControlMoverOrResizer.Init(ToolbarMenu, ToolBarPanel);
@@ -931,11 +933,7 @@ namespace ScreenSnip
                 {
                     x1 = SelectArea[i].X1;
                     y1 = SelectArea[i].Y1;
-                    // Width1 and Height1 are shared fields reused as scratch here. The Copy and
-                    // Move previews below draw with whatever these loops left in them.
-                    Width1 = SelectArea[i].Width;
-                    Height1 = SelectArea[i].Height;
-                    e.Graphics.DrawRectangle(PenCapture, x1, y1, Width1, Height1);
+                    e.Graphics.DrawRectangle(PenCapture, x1, y1, SelectArea[i].Width, SelectArea[i].Height);
                 }
             }
             for (int i = 0; i <= MyRectangles.Count - 1; i++)
@@ -943,9 +941,7 @@ namespace ScreenSnip
                 Pen p1 = new Pen(PenColor, PenWidth);
                 x1 = MyRectangles[i].X1;
                 y1 = MyRectangles[i].Y1;
-                Width1 = MyRectangles[i].Width;
-                Height1 = MyRectangles[i].Height;
-                e.Graphics.DrawRectangle(p1, x1, y1, Width1, Height1);
+                e.Graphics.DrawRectangle(p1, x1, y1, MyRectangles[i].Width, MyRectangles[i].Height);
             }
             for (int i = 0; i <= MyLineArrows.Count - 1; i++)
             {
@@ -1062,9 +1058,7 @@ namespace ScreenSnip
                 Pen p1 = new Pen(PenColor, PenWidth);
                 x1 = MyEllipses[i].X1;
                 y1 = MyEllipses[i].Y1;
-                Width1 = MyEllipses[i].Width;
-                Height1 = MyEllipses[i].Height;
-                e.Graphics.DrawEllipse(p1, x1, y1, Width1, Height1);
+                e.Graphics.DrawEllipse(p1, x1, y1, MyEllipses[i].Width, MyEllipses[i].Height);
             }
             for (int i = 0; i <= MyStrings.Count - 1; i++)
             {

@@ -94,6 +94,32 @@ namespace ScreenSnip.Tests
         }
 
         [Fact]
+        public void CopyAndMoveOfARectangleKeepItsSizeThroughRepaints()
+        {
+            Run(form1 =>
+            {
+                var overlay = form1.formDrawing;
+                var picture = overlay.pictureBox1;
+                var rectangles = Field<List<RectangleList>>(overlay, "MyRectangles");
+                Click(overlay, "RectangleBtn3");
+                Drag(picture, 1200, 300, 1500, 500);
+                Click(overlay, "EllipseBtn3");
+                Drag(picture, 200, 200, 400, 350);
+                Click(overlay, "RectangleMenu");
+                foreach (var item in new[] { "CopyBtn3", "MoveBtn3" })
+                {
+                    Click(overlay, item);
+                    Raise(picture, "OnMouseDown", Mouse(1300, 400));
+                    Raise(picture, "OnMouseMove", Mouse(1400, 650));
+                    Render(picture);
+                    Raise(picture, "OnMouseUp", Mouse(1400, 650));
+                }
+                Assert.Equal(2, rectangles.Count);
+                Assert.Equal((1400, 800, 300, 200), Box(rectangles[1]));
+            });
+        }
+
+        [Fact]
         public void MoveAfterCopyArrowMovesTheArrow()
         {
             Run(form1 =>

@@ -55,6 +55,9 @@ namespace ScreenSnip.Tests
             {
                 var overlay = form1.formDrawing;
                 var name = overlay.txtFile;
+                // A right-click under Mono shows the box's own context_menu, if any, before the strip.
+                Assert.Null(Field<ContextMenu>(name, "context_menu"));
+                Assert.Same(Field<ContextMenuStrip>(overlay, "contextMenuStrip4"), name.ContextMenuStrip);
                 name.Text = "abc";
                 Key(name, Keys.Enter);
                 Assert.Equal("abc", Clipboard.GetText());

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -14,8 +12,8 @@ using ScreenSnip.Properties;
 namespace ScreenSnip.Tests
 {
     /// <summary>
-    /// Runs a test on its own STA thread against a Form1 shown as Main shows it, with default
-    /// settings and no Temp or ScreenCopy folder. The log that Form1 closes on exit is reopened
+    /// Runs a test on its own STA thread against a Form1 shown as Main shows it, with an empty
+    /// profile and no Temp or ScreenCopy folder. The log that Form1 closes on exit is reopened
     /// for the next test. Controls are reached through the designer's fields.
     /// </summary>
     static class Ui
@@ -33,10 +31,12 @@ namespace ScreenSnip.Tests
                         Form1.Output000 = new StreamWriter("000.txt", true);
                     foreach (var dir in new[] { "Temp", "ScreenCopy" })
                         if (Directory.Exists(dir)) Directory.Delete(dir, true);
-                    foreach (SettingsProperty setting in Settings.Default.Properties)
-                        Settings.Default[setting.Name] = TypeDescriptor.GetConverter(setting.PropertyType)
-                            .ConvertFromInvariantString((string)setting.DefaultValue);
-                    Settings.Default.Save();
+                    // Mono keeps the user settings in <local data>/<company>/<exe>_<evidence>/user.config.
+                    var data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+                    if (Directory.Exists(data))
+                        foreach (var file in Directory.GetFiles(data, "user.config", SearchOption.AllDirectories))
+                            if (Path.GetFileName(Path.GetDirectoryName(file)).StartsWith("ScreenSnip.Tests_")) File.Delete(file);
+                    Settings.Default.Reload();
                     setup?.Invoke();
                     var form1 = new Form1();
                     form1.Show();
