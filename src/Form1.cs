@@ -131,6 +131,8 @@ namespace ScreenSnip
             // Settings are saved before the log is closed.
             Settings.Default.Save();
             Output000.Close();
+            // Mono's NotifyIcon otherwise leaves the tray in its finalizer, after X has gone.
+            notifyIcon1.Visible = false;
         }
 
         static void WriteAllText(string path, string contents)

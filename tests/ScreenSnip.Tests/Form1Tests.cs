@@ -128,6 +128,7 @@ namespace ScreenSnip.Tests
                 form1.Location = new Point(40, 30);
                 Raise(Field<Label>(form1, "lbClose"), "OnMouseClick", Mouse(2, 2));
                 Assert.Null(Form1.Output000.BaseStream);
+                Assert.False(Field<NotifyIcon>(form1, "notifyIcon1").Visible);
                 Settings.Default.Reload();
                 Assert.Equal("Capture", Settings.Default.FileName);
                 Assert.Equal(new Point(40, 30), Settings.Default.thisLocation);
@@ -148,11 +149,26 @@ namespace ScreenSnip.Tests
 
             Run(form1 =>
             {
+                // The start's capture leaves the menu disabled for 21 ticks of the timer.
+                Assert.True(Wait(() => !Field<Timer>(form1, "timer1").Enabled));
                 Click(form1, "screenCopyMenu");
                 string captured = form1.FileName;
                 Click(form1, "exitMenu");
                 Settings.Default.Reload();
                 Assert.Equal(captured, Settings.Default.FileName);
+            });
+        }
+
+        [Fact]
+        public void SavedSettingsKeepBothChangedValuesAndUnreadDefaults()
+        {
+            Run(form1 =>
+            {
+                Settings.Default.PenWidth = 4;
+                Settings.Default.Save();
+                Settings.Default.Reload();
+                Assert.Equal(4, Settings.Default.PenWidth);
+                Assert.Equal("ScreenCopy", Settings.Default.pathScreenCopy);
             });
         }
 
