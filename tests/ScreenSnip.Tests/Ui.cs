@@ -34,8 +34,9 @@ namespace ScreenSnip.Tests
                     // Mono keeps the user settings in <local data>/<company>/<exe>_<evidence>/user.config.
                     var data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
                     if (Directory.Exists(data))
-                        foreach (var file in Directory.GetFiles(data, "user.config", SearchOption.AllDirectories))
-                            if (Path.GetFileName(Path.GetDirectoryName(file)).StartsWith("ScreenSnip.Tests_")) File.Delete(file);
+                        foreach (var company in Directory.GetDirectories(data))
+                            foreach (var dir in Directory.GetDirectories(company, "ScreenSnip.Tests_*"))
+                                File.Delete(Path.Combine(dir, "user.config"));
                     Settings.Default.Reload();
                     setup?.Invoke();
                     var form1 = new Form1();
