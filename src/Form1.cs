@@ -89,6 +89,7 @@ namespace ScreenSnip
             Bitmap bmp1 = new Bitmap(bounds.Width, bounds.Height);
             Graphics g = Graphics.FromImage(bmp1);
             g.CopyFromScreen(t1.X, t1.Y, 0, 0, bounds.Size);
+            g.Dispose();
 
             formDrawing.pictureBox1.Image = bmp1;
             formDrawing.Filename = FileName;
@@ -175,8 +176,11 @@ namespace ScreenSnip
             bmp1 = new Bitmap(bounds.Width, bounds.Height);
             Graphics g = Graphics.FromImage(bmp1);
             g.CopyFromScreen(t1.X, t1.Y, 0, 0, bounds.Size, CopyPixelOperation.SourceCopy);
+            g.Dispose();
 
+            Image replaced = formDrawing.pictureBox1.Image;
             formDrawing.pictureBox1.Image = bmp1;
+            replaced.Dispose();
             formDrawing.Filename = FileName;
             formDrawing.txtFile.Text = FileName;
             formDrawing.txtFileCount = 1;
@@ -321,7 +325,7 @@ namespace ScreenSnip
                 if (!File.Exists(path0))
                 {
                     File.Create(path0).Dispose();
-                    File.Create(path1a).Dispose();
+                    if (!File.Exists(path1a)) File.Create(path1a).Dispose();
                 }
                 else if (File.Exists(path0))
                 {
@@ -335,13 +339,13 @@ namespace ScreenSnip
             string path22 = Directory.GetCurrentDirectory() + @"\Docs\ShortWord.dat";
             string destinationFile1 = path2 + @"\ShortWord.dat";
              
-            // These copies overwrite earlier ones and throw if the Docs source files beside the
-            // current directory are missing.
-            File.Copy(path22, destinationFile1, true);
+            // These copies overwrite earlier ones. A Docs source file missing beside the current
+            // directory is not copied.
+            if (File.Exists(path22)) File.Copy(path22, destinationFile1, true);
 
             string path23 = Directory.GetCurrentDirectory() + @"\Docs\Memo.txt";
             string destinationFile = path2 + @"\Memo.txt";
-            File.Copy(path23, destinationFile, true);
+            if (File.Exists(path23)) File.Copy(path23, destinationFile, true);
 
             if (Directory.Exists(pathScreenCopy))
             {
@@ -380,6 +384,7 @@ namespace ScreenSnip
                     destinationFile = pathScreenCopy + @"\Docs\Memo.txt";
                     destinationFile1 = pathScreenCopy + @"\Docs\ShortWord.dat";
                 }
+                folderBrowserDialog1.Dispose();
             }
             Settings.Default.pathScreenCopy = pathScreenCopy;
             // pathDocs always records the dated Docs folder, even when another capture folder was

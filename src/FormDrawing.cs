@@ -125,6 +125,8 @@ namespace ScreenSnip
         {
              
             IsMouseDown = true;
+            // Each press in SearchLine mode starts a new search.
+            if (DrawCase == "SearchLine") SearchIndex = -1;
             // In MultiLine mode the start point is taken only on the first press. Later presses
             // continue from the end of the previous segment, which MouseUp stores in
             // StartX/StartY. Any tool button resets MultiLine_ON to "OFF" to break the chain.
@@ -166,7 +168,7 @@ namespace ScreenSnip
             Graphics g = CreateGraphics();
             Pen CrossPen = new Pen(Color.Green, 1);
             CrossPen.DashStyle = DashStyle.Dash;
-            if (IsMouseDown == false) { return; }
+            if (IsMouseDown == false) { g.Dispose(); CrossPen.Dispose(); return; }
             CurX = e.X;
             CurY = e.Y;
             switch (DrawCase)
@@ -456,6 +458,8 @@ namespace ScreenSnip
 
             }
             pictureBox1.Invalidate();
+            g.Dispose();
+            CrossPen.Dispose();
         }
 
         /// <summary>
@@ -544,9 +548,10 @@ namespace ScreenSnip
                     // The original is the last item before the Add, so after appending it sits at
                     // Count - 2 and RemoveAt(index - 1) removes it. Example: 3 arrows, moved arrow
                     // at index 2; after Add, count is 4 and index 2 is removed. The same pattern
-                    // is used by every Move case below.
+                    // is used by every Move case below. An empty list has nothing to move.
                     case "MoveArrow":
                         {
+                            if (MyLineArrows.Count == 0) break;
                             LineList l = new LineList();
                             l.X1 = Point1.X;
                             l.Y1 = Point1.Y;
@@ -572,6 +577,7 @@ namespace ScreenSnip
                     // keeps that end and puts its other end at the cursor.
                     case "ModifyLine":
                         {
+                            if (MyLines.Count == 0) break;
                             int index = MyLines.Count - 1;
                             MyLines.RemoveAt(index);
                             LineList l1 = new LineList();
@@ -595,6 +601,7 @@ namespace ScreenSnip
                         break;
                     case "MoveLine":                        
                         {
+                            if (MyLines.Count == 0) break;
                             LineList l = new LineList();
                             l.X1 = Point1.X;
                             l.Y1 = Point1.Y;
@@ -616,6 +623,7 @@ namespace ScreenSnip
                         break;
                     case "MoveText":
                         {
+                            if (MyStrings.Count == 0) break;
                             StringList s = new StringList();
                             s.X1 = Point1.X;
                             s.Y1 = Point1.Y;
@@ -652,6 +660,7 @@ namespace ScreenSnip
                         break;
                     case "MoveVLine":                        
                         {
+                            if (VLines.Count == 0) break;
                             LineList l = new LineList();
                             l.X1 = Point1.X;
                             l.Y1 = Point1.Y;
@@ -664,6 +673,7 @@ namespace ScreenSnip
                         break;
                     case "MoveVLine2":
                         {
+                            if (VLine2s.Count == 0) break;
                             LineList l = new LineList();
                             l.X1 = Point1.X;
                             l.Y1 = Point1.Y;
@@ -686,6 +696,7 @@ namespace ScreenSnip
                         break;
                     case "MoveHLine":                        
                         {
+                            if (HLines.Count == 0) break;
                             LineList l = new LineList();
                             l.X1 = Point1.X;
                             l.Y1 = Point1.Y;
@@ -727,6 +738,7 @@ namespace ScreenSnip
                             // Ctrl variant of HLine. It keeps the last line's end point, set in
                             // Paint from X2/Y2, and moves the other end's X to the cursor, staying
                             // on the same Y.
+                            if (HLines.Count == 0) break;
                             int index = HLines.Count - 1;
                             HLines.RemoveAt(index);
                             LineList l1 = new LineList();
@@ -749,6 +761,7 @@ namespace ScreenSnip
                         break;
                     case "MoveCrossLine":                        
                         {
+                            if (HLines.Count == 0) break;
                             LineList l = new LineList();
                             l.X1 = HX1;
                             l.Y1 = HY1;
@@ -824,7 +837,8 @@ namespace ScreenSnip
                                 var bitmap0 = capturearea(pictureBox1, Rl);
                                 Clipboard.SetImage(bitmap0);
                                 DateTime dt = DateTime.Now;
-                                string filename = dt.ToString("2020-yyyy-MM-dd-hh-mm-ss") + ".png";
+                                string filename = dt.ToString("2020-yyyy-MM-dd-HH-mm-ss") + ".png";
+                                Directory.CreateDirectory(@"C:\Picture\");
                                 filename = @"C:\Picture\" + filename;
                                 bitmap0.Save(filename, System.Drawing.Imaging.ImageFormat.Png);
                                 SoundPlayer sp1 = new SoundPlayer(Properties.Resources.ding);
@@ -866,6 +880,7 @@ namespace ScreenSnip
                         break;
                     case "MoveRectangle":                        
                         {
+                            if (MyRectangles.Count == 0) break;
                             RectangleList Rl = new RectangleList();
                             Rl.X1 = Point1.X;
                             Rl.Y1 = Point1.Y;
@@ -878,6 +893,7 @@ namespace ScreenSnip
                         break;
                     case "MoveAdamFlip":
                         {
+                            if (MyRectangles.Count == 0) break;
                             RectangleList Rl = new RectangleList();
                             Rl.X1 = Point1.X;
                             Rl.Y1 = Point1.Y;
@@ -900,6 +916,7 @@ namespace ScreenSnip
                         break;
                     case "MoveEllipse":                        
                         {
+                            if (MyEllipses.Count == 0) break;
                             EllipseList EL = new EllipseList();
                             EL.X1 = Point1.X;
                             EL.Y1 = Point1.Y;
@@ -913,6 +930,8 @@ namespace ScreenSnip
                 }
             }
             pictureBox1.Invalidate();
+            g.Dispose();
+            CrossPen.Dispose();
         }
 
         /// <summary>
@@ -1366,6 +1385,7 @@ namespace ScreenSnip
                             x1 = Point1.X;
                             y1 = Point1.Y;
                             int n = MyStrings.Count - 1;
+                            if (n < 0) break;
                             string str1 = MyStrings[n].Str1;
                             e.Graphics.DrawString(str1, new Font("PMingLiU", 16), Brushes.Black, x1, y1);
                         }
@@ -1375,6 +1395,7 @@ namespace ScreenSnip
                             x1 = Point1.X;
                             y1 = Point1.Y;
                             int n = MyStrings.Count - 1;
+                            if (n < 0) break;
                             string str1 = MyStrings[n].Str1;
                             e.Graphics.DrawString(str1, new Font("PMingLiU", 16), Brushes.Black, x1, y1);
                         }
@@ -1393,7 +1414,7 @@ namespace ScreenSnip
             Rectangle DrawRect = new Rectangle(DrawRectangle.X1, DrawRectangle.Y1, DrawRectangle.Width, DrawRectangle.Height);
             Size size = DrawRect.Size;
             Bitmap bitmap = new Bitmap(size.Width, size.Height);
-            Graphics.FromImage(bitmap).CopyFromScreen(
+            using (Graphics g = Graphics.FromImage(bitmap)) g.CopyFromScreen(
               control.PointToScreen(new Point(DrawRectangle.X1, DrawRectangle.Y1)), new Point(0, 0), new Size(size.Width, size.Height));
             return bitmap;
         }
@@ -1456,6 +1477,8 @@ namespace ScreenSnip
             graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
             graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             graphics.DrawImage(savedImage, 0, 0, DrawRect, GraphicsUnit.Pixel);
+            graphics.Dispose();
+            savedImage.Dispose();
             return specificRect;
         }
 
@@ -1466,51 +1489,51 @@ namespace ScreenSnip
         {
             int q1 = 0;
 
-            if (MyLineArrows != null && !MyLineArrows.Any()) 
+            if (MyLineArrows != null && MyLineArrows.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (MyLines != null && !MyLines.Any()) 
+            if (MyLines != null && MyLines.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (MultiLines != null && !MultiLines.Any()) 
+            if (MultiLines != null && MultiLines.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (HLines != null && !HLines.Any()) 
+            if (HLines != null && HLines.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (VLines != null && !VLines.Any()) 
+            if (VLines != null && VLines.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (VLine2s != null && !VLine2s.Any()) 
+            if (VLine2s != null && VLine2s.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (MyRectangles != null && !MyRectangles.Any()) 
+            if (MyRectangles != null && MyRectangles.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (MyEllipses != null && !MyEllipses.Any()) 
+            if (MyEllipses != null && MyEllipses.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (MyCycles != null && !MyCycles.Any()) 
+            if (MyCycles != null && MyCycles.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (MyPoints != null && !MyPoints.Any()) 
+            if (MyPoints != null && MyPoints.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (FreeHandPath != null) 
+            if (FreeHandPath != null && FreeHandPath.PointCount > 0) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (MyStrings != null && !MyStrings.Any()) 
+            if (MyStrings != null && MyStrings.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
@@ -1518,15 +1541,15 @@ namespace ScreenSnip
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (HLines != null && !HLines.Any()) 
+            if (HLines != null && HLines.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (HLines != null && !HLines.Any()) 
+            if (HLines != null && HLines.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (HLines != null && !HLines.Any()) 
+            if (HLines != null && HLines.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
@@ -1557,6 +1580,7 @@ namespace ScreenSnip
 
             MyStrings.Clear();
             EditTextBox.Clear();
+            SearchIndex = -1;
             IsMouseDown = false;
             MultiLine_ON = "OFF";
             pictureBox1.Invalidate();
@@ -1654,12 +1678,12 @@ namespace ScreenSnip
 
         /// <summary>
         /// Receives keys before child controls because the form's KeyPreview is set. C clears
-        /// everything. Plus and minus zoom whichever image box the mouse last hovered, tracked in
-        /// picturePoiner.
+        /// everything, unless it is typed into the name or text box. Plus and minus zoom whichever
+        /// image box the mouse last hovered, tracked in picturePoiner.
         /// </summary>
         private void FormDrawing_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.C) { CleanAll(); return; }
+            if (e.KeyCode == Keys.C && !(ActiveControl is TextBoxBase)) { CleanAll(); return; }
             else if (e.KeyCode == Keys.Oemplus)
             {
                 if (picturePoiner == 4)
@@ -2713,11 +2737,13 @@ namespace ScreenSnip
             try
             {
                 #region Full Screen Copy
-                Rectangle Rl = Screen.AllScreens[3].WorkingArea;
+                // The fourth screen, or the last one where there are fewer.
+                int scr = Math.Min(3, Screen.AllScreens.Length - 1);
+                Rectangle Rl = Screen.AllScreens[scr].WorkingArea;
                 // The top 24 pixels of the working area are skipped; the copy starts 24 pixels
                 // down and is 24 pixels shorter.
                 Rl.Height = Rl.Height - intCall;
-                Rectangle Rl2 = Screen.AllScreens[3].Bounds;
+                Rectangle Rl2 = Screen.AllScreens[scr].Bounds;
                 Bitmap Bm = new Bitmap(Rl.Width, Rl.Height);
                 // Warns when the area is 1500 pixels wide or less, or 1000 high or less. The
                 // capture goes ahead anyway.
@@ -2729,7 +2755,7 @@ namespace ScreenSnip
                     }
                 }
 
-                Graphics.FromImage(Bm).CopyFromScreen(Rl2.X, Rl2.Y + intCall, 0, 0, Rl.Size);
+                using (Graphics g = Graphics.FromImage(Bm)) g.CopyFromScreen(Rl2.X, Rl2.Y + intCall, 0, 0, Rl.Size);
                 string str = System.IO.Directory.GetCurrentDirectory();//'開始位置の絶対パス
                 // The name is read before the counter suffix below is updated, so this copy is
                 // saved under the previous name and the next copy gets the new one.
@@ -2875,11 +2901,13 @@ namespace ScreenSnip
             try
             {
                 #region Full Screen Copy
-                Rectangle Rl = Screen.AllScreens[3].WorkingArea;
+                // The fourth screen, or the last one where there are fewer.
+                int scr = Math.Min(3, Screen.AllScreens.Length - 1);
+                Rectangle Rl = Screen.AllScreens[scr].WorkingArea;
                 Rl.Height = Rl.Height - intCall;
-                Rectangle Rl2 = Screen.AllScreens[3].Bounds;
+                Rectangle Rl2 = Screen.AllScreens[scr].Bounds;
                 Bitmap Bm = new Bitmap(Rl.Width, Rl.Height);
-                Graphics.FromImage(Bm).CopyFromScreen(Rl2.X, Rl2.Y + intCall, 0, 0, Rl.Size);
+                using (Graphics g = Graphics.FromImage(Bm)) g.CopyFromScreen(Rl2.X, Rl2.Y + intCall, 0, 0, Rl.Size);
                 string str = System.IO.Directory.GetCurrentDirectory();//'開始位置の絶対パス
                 string file = txtFile.Text + ".log.png";
                 string temp0 = str + "\\" + @"Temp";
@@ -3277,13 +3305,13 @@ namespace ScreenSnip
             {
                 OriginalWidth = OriginalWidth - 100;
                 OriginalHeight = OriginalHeight - 50;
-                // Below zero the size goes back to the current clipboard image's size rather than
-                // the pasted one's.
+                // Below zero the size goes back to the current clipboard image's size, else to the
+                // pasted one's, else the box keeps its size.
                 if (OriginalWidth <= 0 || OriginalHeight <= 0)
                 {
-                    var bitmap0 = Clipboard.GetImage();
-                    OriginalWidth = bitmap0.Width;
-                    OriginalHeight = bitmap0.Height;
+                    var bitmap0 = Clipboard.GetImage() ?? pictureBox4.Image;
+                    OriginalWidth = bitmap0?.Width ?? pictureBox4.Width;
+                    OriginalHeight = bitmap0?.Height ?? pictureBox4.Height;
                 }
                 pictureBox4.Width = OriginalWidth;
                 pictureBox4.Height = OriginalHeight;
@@ -3333,12 +3361,12 @@ namespace ScreenSnip
                 OriginalWidth5 = OriginalWidth5 - 100;
                 OriginalHeight5 = OriginalHeight5 - 50;
                 // This box falls back to the clipboard image's size at 50 pixels or less, not at
-                // zero.
+                // zero, and then as the first box does.
                 if (OriginalWidth5 <= 50 || OriginalHeight5 <= 50)
                 {
-                    var bitmap0 = Clipboard.GetImage();
-                    OriginalWidth5 = bitmap0.Width;
-                    OriginalHeight5 = bitmap0.Height;
+                    var bitmap0 = Clipboard.GetImage() ?? pictureBox5.Image;
+                    OriginalWidth5 = bitmap0?.Width ?? pictureBox5.Width;
+                    OriginalHeight5 = bitmap0?.Height ?? pictureBox5.Height;
                 }
                 pictureBox5.Width = OriginalWidth5;
                 pictureBox5.Height = OriginalHeight5;

@@ -71,6 +71,17 @@ namespace ScreenSnip.Tests
                 Assert.Equal(Settings.Default.pathDocs + @"\Memo.txt", Settings.Default.TextEditFile1);
                 Assert.Equal(Settings.Default.pathDocs + @"\ShortWord.dat", Settings.Default.TextEditFile3);
             });
+
+            // Without the Docs sources beside it, Setting still asks for the folder and saves it.
+            Run(form1 =>
+            {
+                Directory.Move("Docs", "Docs.away");
+                try { Assert.Equal(2, Dialogs(() => Click(form1, "SettingMenu1")).Count); }
+                finally { Directory.Move("Docs.away", "Docs"); }
+                Assert.False(File.Exists(Path.Combine("ScreenCopy", Today, "Docs", "Memo.txt")));
+                Settings.Default.Reload();
+                Assert.Equal(Directory.GetCurrentDirectory() + @"\ScreenCopy\" + Today, Settings.Default.pathScreenCopy);
+            });
         }
 
         [Fact]
@@ -85,6 +96,10 @@ namespace ScreenSnip.Tests
                 Assert.Equal(new Size(3, 2), LoadPng(dated, "0.png").Size);
 
                 new Bitmap(4, 4).Save(Path.Combine(dated, "0.png"));
+                Dialogs(() => Click(form1, "SettingMenu1"));
+                Assert.Equal(new Size(4, 4), LoadPng(dated, "0.png").Size);
+
+                File.Delete(Path.Combine("ScreenCopy", "0.png"));
                 Dialogs(() => Click(form1, "SettingMenu1"));
                 Assert.Equal(new Size(4, 4), LoadPng(dated, "0.png").Size);
             });

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ScreenSnip.Properties;
 using Xunit;
@@ -160,6 +161,26 @@ namespace ScreenSnip.Tests
                 Assert.Equal(new Size(area.Width, area.Height - 24), LoadPng("Temp", "full.png").Size);
                 Assert.True(File.Exists(Path.Combine("ScreenCopy", "full.png")));
                 Assert.Equal("full(1)", overlay.txtFile.Text);
+            });
+
+            // With fewer than four screens the last one is copied, and so is closing's log image.
+            var screens = typeof(Screen).GetField("all_screens", BindingFlags.Static | BindingFlags.NonPublic);
+            var all = Screen.AllScreens;
+            Run(form1 =>
+            {
+                var overlay = form1.formDrawing;
+                overlay.txtFile.Text = "one";
+                Click(overlay, "TwoPictureBtn3");
+                screens.SetValue(null, new[] { all[0] });
+                try
+                {
+                    Dialogs(() => Click(overlay, "ScreenCopyBtn3"));
+                    overlay.Close();
+                }
+                finally { screens.SetValue(null, all); }
+                var area = all[0].WorkingArea;
+                Assert.Equal(new Size(area.Width, area.Height - 24), LoadPng("Temp", "one.png").Size);
+                Assert.Equal(new Size(area.Width, area.Height - 24), LoadPng("Temp", "one(1).log.png").Size);
             });
         }
 

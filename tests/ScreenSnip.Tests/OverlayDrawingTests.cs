@@ -57,6 +57,10 @@ namespace ScreenSnip.Tests
             {
                 var overlay = form1.formDrawing;
                 Click(overlay, "SlashBtn3");
+                Key(overlay, Keys.ControlKey);
+                Drag(overlay.pictureBox1, 10, 10, 650, 200);
+                Assert.Empty(Lines(overlay, "MyLines"));
+                Key(overlay, Keys.ControlKey, down: false);
                 Drag(overlay.pictureBox1, 500, 100, 600, 150);
                 Key(overlay, Keys.ControlKey);
                 Assert.Equal("ModifyLine", overlay.DrawCase);
@@ -66,6 +70,10 @@ namespace ScreenSnip.Tests
                 Assert.Equal("Line", overlay.DrawCase);
 
                 Click(overlay, "HLineMenu");
+                Key(overlay, Keys.ControlKey);
+                Drag(overlay.pictureBox1, 10, 10, 250, 400);
+                Assert.Empty(Lines(overlay, "HLines"));
+                Key(overlay, Keys.ControlKey, down: false);
                 Drag(overlay.pictureBox1, 100, 300, 200, 320);
                 Key(overlay, Keys.ControlKey);
                 Drag(overlay.pictureBox1, 10, 10, 250, 400);
@@ -90,6 +98,15 @@ namespace ScreenSnip.Tests
                 Assert.Equal(2, lines.Count);
                 Assert.Equal((100, 100, 200, 150), Ends(lines[0]));
                 Assert.Equal((115, 125, 215, 175), Ends(lines[1]));
+
+                // With no text stored, a MoveText drag has nothing to draw or move.
+                Click(overlay, "TextBtn3");
+                Click(overlay, "MoveBtn3");
+                Raise(overlay.pictureBox1, "OnMouseDown", Mouse(10, 10));
+                Raise(overlay.pictureBox1, "OnMouseMove", Mouse(30, 20));
+                Render(overlay.pictureBox1);
+                Raise(overlay.pictureBox1, "OnMouseUp", Mouse(30, 20));
+                Assert.Empty(overlay.MyStrings);
             });
         }
 
@@ -162,6 +179,11 @@ namespace ScreenSnip.Tests
                     Assert.Empty(Lines(overlay, "MyLines"));
                     Assert.Empty(overlay.MyStrings);
                 }
+                // A C typed into the name box is only text.
+                Drag(overlay.pictureBox1, 100, 100, 200, 150);
+                overlay.ActiveControl = overlay.txtFile;
+                Key(overlay, Keys.C);
+                Assert.Single(Lines(overlay, "MyLines"));
             });
         }
 

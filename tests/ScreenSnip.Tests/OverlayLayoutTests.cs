@@ -32,6 +32,9 @@ namespace ScreenSnip.Tests
                 Click(overlay, "ZoomInMenu4");
                 Click(overlay, "ZoomOutMenu4");
                 Assert.Equal(new Size(100, 50), box4.Size);
+                // Below the bound, with no image on the clipboard or in the box, the box keeps its size.
+                Click(overlay, "ZoomOutMenu4");
+                Assert.Equal(new Size(100, 50), box4.Size);
                 Raise(box5, "OnMouseHover", EventArgs.Empty);
                 Click(overlay, "ZoomIn5Menu5");
                 Click(overlay, "ZoomIn5Menu5");
