@@ -102,10 +102,7 @@ namespace ScreenSnip.Tests
                 // With no text stored, a MoveText drag has nothing to draw or move.
                 Click(overlay, "TextBtn3");
                 Click(overlay, "MoveBtn3");
-                Raise(overlay.pictureBox1, "OnMouseDown", Mouse(10, 10));
-                Raise(overlay.pictureBox1, "OnMouseMove", Mouse(30, 20));
-                Render(overlay.pictureBox1);
-                Raise(overlay.pictureBox1, "OnMouseUp", Mouse(30, 20));
+                Drag(overlay.pictureBox1, 10, 10, 30, 20, render: true);
                 Assert.Empty(overlay.MyStrings);
             });
         }
@@ -126,10 +123,7 @@ namespace ScreenSnip.Tests
                 foreach (var item in new[] { "CopyBtn3", "MoveBtn3" })
                 {
                     Click(overlay, item);
-                    Raise(picture, "OnMouseDown", Mouse(1300, 400));
-                    Raise(picture, "OnMouseMove", Mouse(1400, 650));
-                    Render(picture);
-                    Raise(picture, "OnMouseUp", Mouse(1400, 650));
+                    Drag(picture, 1300, 400, 1400, 650, render: true);
                 }
                 Assert.Equal(2, rectangles.Count);
                 Assert.Equal((1400, 800, 300, 200), Box(rectangles[1]));

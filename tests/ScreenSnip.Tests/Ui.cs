@@ -100,10 +100,12 @@ namespace ScreenSnip.Tests
         public static MouseEventArgs Mouse(int x, int y, int clicks = 1) =>
             new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0);
 
-        public static void Drag(Control control, int x1, int y1, int x2, int y2)
+        /// <summary>Presses, moves and releases; render paints the control while the button is down.</summary>
+        public static void Drag(Control control, int x1, int y1, int x2, int y2, bool render = false)
         {
             Raise(control, "OnMouseDown", Mouse(x1, y1));
             Raise(control, "OnMouseMove", Mouse(x2, y2));
+            if (render) Render(control);
             Raise(control, "OnMouseUp", Mouse(x2, y2));
         }
 
