@@ -41,9 +41,9 @@ namespace ScreenSnip
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.screenCopyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showFormDrawingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.maximaunSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.maximumSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.normalSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.minimaunSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.minimumSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hidePictureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showPictureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -120,9 +120,9 @@ namespace ScreenSnip
             this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.screenCopyToolStripMenuItem,
             this.showFormDrawingToolStripMenuItem,
-            this.maximaunSizeToolStripMenuItem,
+            this.maximumSizeToolStripMenuItem,
             this.normalSizeToolStripMenuItem,
-            this.minimaunSizeToolStripMenuItem,
+            this.minimumSizeToolStripMenuItem,
             this.closeToolStripMenuItem,
             this.hidePictureToolStripMenuItem,
             this.showPictureToolStripMenuItem,
@@ -145,12 +145,12 @@ namespace ScreenSnip
             this.showFormDrawingToolStripMenuItem.Text = "Show FormDrawing";
             this.showFormDrawingToolStripMenuItem.Click += new System.EventHandler(this.showFormDrawingToolStripMenuItem_Click);
             // 
-            // maximaunSizeToolStripMenuItem
+            // maximumSizeToolStripMenuItem
             // 
-            this.maximaunSizeToolStripMenuItem.Name = "maximaunSizeToolStripMenuItem";
-            this.maximaunSizeToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-            this.maximaunSizeToolStripMenuItem.Text = "Maximaun Size";
-            this.maximaunSizeToolStripMenuItem.Click += new System.EventHandler(this.maximaunSizeToolStripMenuItem_Click);
+            this.maximumSizeToolStripMenuItem.Name = "maximumSizeToolStripMenuItem";
+            this.maximumSizeToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+            this.maximumSizeToolStripMenuItem.Text = "Maximaun Size";
+            this.maximumSizeToolStripMenuItem.Click += new System.EventHandler(this.maximumSizeToolStripMenuItem_Click);
             // 
             // normalSizeToolStripMenuItem
             // 
@@ -159,12 +159,12 @@ namespace ScreenSnip
             this.normalSizeToolStripMenuItem.Text = "Normal Size";
             this.normalSizeToolStripMenuItem.Click += new System.EventHandler(this.normalSizeToolStripMenuItem_Click);
             // 
-            // minimaunSizeToolStripMenuItem
+            // minimumSizeToolStripMenuItem
             // 
-            this.minimaunSizeToolStripMenuItem.Name = "minimaunSizeToolStripMenuItem";
-            this.minimaunSizeToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-            this.minimaunSizeToolStripMenuItem.Text = "Minimaun Size";
-            this.minimaunSizeToolStripMenuItem.Click += new System.EventHandler(this.minimaunSizeToolStripMenuItem_Click);
+            this.minimumSizeToolStripMenuItem.Name = "minimumSizeToolStripMenuItem";
+            this.minimumSizeToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+            this.minimumSizeToolStripMenuItem.Text = "Minimaun Size";
+            this.minimumSizeToolStripMenuItem.Click += new System.EventHandler(this.minimumSizeToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
@@ -275,9 +275,9 @@ namespace ScreenSnip
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
         private System.Windows.Forms.ToolStripMenuItem screenCopyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem normalSizeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem minimaunSizeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem minimumSizeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem maximaunSizeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem maximumSizeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem showFormDrawingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem hidePictureToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem showPictureToolStripMenuItem;

@@ -246,7 +246,7 @@ namespace ScreenSnip
             WindowState = FormWindowState.Normal;
         }
 
-        private void minimaunSizeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void minimumSizeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Minimized;
         }
@@ -256,7 +256,7 @@ namespace ScreenSnip
             this.Close();
         }
 
-        private void maximaunSizeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void maximumSizeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Maximized;
         }

@@ -36,11 +36,11 @@ namespace ScreenSnip
         private System.Windows.Forms.ToolStripMenuItem MoveBtn3;
         internal System.Windows.Forms.ToolStripMenuItem ScreenCopyBtn3;
         private System.Windows.Forms.ToolStripMenuItem HideBtn3;
-        private System.Windows.Forms.ToolStripMenuItem toolBarHorizontaMenu;
+        private System.Windows.Forms.ToolStripMenuItem toolBarHorizontalMenu;
         private System.Windows.Forms.ToolStripMenuItem toolBarVerticalMenu;
         private System.Windows.Forms.ToolStripMenuItem ColorBtn;
         private System.Windows.Forms.ToolStripMenuItem ColorRedBtn3;
-        private System.Windows.Forms.ToolStripMenuItem ColorYelloWBtn2;
+        private System.Windows.Forms.ToolStripMenuItem ColorYellowBtn2;
         private System.Windows.Forms.ToolStripMenuItem ColorBlueBtn2;
         private System.Windows.Forms.ToolStripMenuItem ColorPinkBtn2;
         private System.Windows.Forms.ToolStripMenuItem ColorGreenBtn2;
@@ -59,10 +59,10 @@ namespace ScreenSnip
         private System.Windows.Forms.ToolStripMenuItem PenWidth5Btn2;
         private System.Windows.Forms.ToolStripMenuItem PenWidthBtn3;
         private System.Windows.Forms.ToolStripMenuItem PenWidth1Btn3;
-        private System.Windows.Forms.ToolStripMenuItem enWidth2Btn3;
-        private System.Windows.Forms.ToolStripMenuItem enWidth3Btn3;
-        private System.Windows.Forms.ToolStripMenuItem enWidth4Btn3;
-        private System.Windows.Forms.ToolStripMenuItem enWidth5Btn3;
+        private System.Windows.Forms.ToolStripMenuItem PenWidth2Btn3;
+        private System.Windows.Forms.ToolStripMenuItem PenWidth3Btn3;
+        private System.Windows.Forms.ToolStripMenuItem PenWidth4Btn3;
+        private System.Windows.Forms.ToolStripMenuItem PenWidth5Btn3;
         private System.Windows.Forms.ToolStripMenuItem clearToolStripMenuItem;
         internal System.Windows.Forms.ToolStripButton VLine2Btn3;
         private System.Windows.Forms.ToolStripMenuItem TextBtn3;
@@ -94,7 +94,7 @@ namespace ScreenSnip
         private System.Windows.Forms.PictureBox pictureBox4;
         private System.Windows.Forms.ToolStripMenuItem ShowPictureBox2Menu;
         private System.Windows.Forms.ContextMenuStrip PictureBox4Strip;
-        private System.Windows.Forms.ToolStripMenuItem PastImageMenu4;
+        private System.Windows.Forms.ToolStripMenuItem PasteImageMenu4;
         private System.Windows.Forms.ToolStripMenuItem CloseImageMenu4;
         private System.Windows.Forms.ToolStripMenuItem TwoPictureBtn3;
         private System.Windows.Forms.ToolStripMenuItem ZoomInMenu4;
@@ -104,7 +104,7 @@ namespace ScreenSnip
         private System.Windows.Forms.ToolStripMenuItem PasteImage5Menu5;
         private System.Windows.Forms.ToolStripMenuItem ZoomIn5Menu5;
         private System.Windows.Forms.ToolStripMenuItem ZoomOut5Menu5;
-        private System.Windows.Forms.ToolStripMenuItem CLoseMenu5;
+        private System.Windows.Forms.ToolStripMenuItem CloseMenu5;
         private System.Windows.Forms.ToolStripMenuItem OpenNewFolderMenu;
         private System.Windows.Forms.ToolStripMenuItem OpenNewFolderBtn3;
         private System.Windows.Forms.ToolStripMenuItem ShowOpenDialogMenu;
@@ -112,7 +112,7 @@ namespace ScreenSnip
         public System.Windows.Forms.TextBox txtFile;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip4;
         private System.Windows.Forms.ToolStripMenuItem TrimLast3Btn4;
-        private System.Windows.Forms.ToolStripMenuItem ResetTooBarbtn;
+        private System.Windows.Forms.ToolStripMenuItem ResetToolBarBtn;
         private System.Windows.Forms.ToolStripMenuItem ResetToolBarBtn4;
         private System.Windows.Forms.ToolStripMenuItem AddTailBtn4;
         private System.Windows.Forms.ToolStripMenuItem clearAllBtn4;
@@ -128,9 +128,9 @@ namespace ScreenSnip
             this.CheckAreaMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.ClickCopyMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.stampToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBarHorizontaMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBarHorizontalMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolBarVerticalMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.ResetTooBarbtn = new System.Windows.Forms.ToolStripMenuItem();
+            this.ResetToolBarBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.HLineMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.CrossLineMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.VLineMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -170,16 +170,16 @@ namespace ScreenSnip
             this.ClearMapBtn3 = new System.Windows.Forms.ToolStripButton();
             this.ColorBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.ColorRedBtn3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.ColorYelloWBtn2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.ColorYellowBtn2 = new System.Windows.Forms.ToolStripMenuItem();
             this.ColorBlueBtn2 = new System.Windows.Forms.ToolStripMenuItem();
             this.ColorPinkBtn2 = new System.Windows.Forms.ToolStripMenuItem();
             this.ColorGreenBtn2 = new System.Windows.Forms.ToolStripMenuItem();
             this.PenWidthBtn3 = new System.Windows.Forms.ToolStripMenuItem();
             this.PenWidth1Btn3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.enWidth2Btn3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.enWidth3Btn3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.enWidth4Btn3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.enWidth5Btn3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.PenWidth2Btn3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.PenWidth3Btn3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.PenWidth4Btn3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.PenWidth5Btn3 = new System.Windows.Forms.ToolStripMenuItem();
             this.FreeHandBtn3 = new System.Windows.Forms.ToolStripMenuItem();
             this.AdamFlipBtn3 = new System.Windows.Forms.ToolStripMenuItem();
             this.SelectAreaBtn3 = new System.Windows.Forms.ToolStripMenuItem();
@@ -205,7 +205,7 @@ namespace ScreenSnip
             this.CancelMenu3 = new System.Windows.Forms.ToolStripMenuItem();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
             this.PictureBox4Strip = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.PastImageMenu4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.PasteImageMenu4 = new System.Windows.Forms.ToolStripMenuItem();
             this.ZoomInMenu4 = new System.Windows.Forms.ToolStripMenuItem();
             this.ZoomOutMenu4 = new System.Windows.Forms.ToolStripMenuItem();
             this.CloseImageMenu4 = new System.Windows.Forms.ToolStripMenuItem();
@@ -214,7 +214,7 @@ namespace ScreenSnip
             this.PasteImage5Menu5 = new System.Windows.Forms.ToolStripMenuItem();
             this.ZoomIn5Menu5 = new System.Windows.Forms.ToolStripMenuItem();
             this.ZoomOut5Menu5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.CLoseMenu5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.CloseMenu5 = new System.Windows.Forms.ToolStripMenuItem();
             this.txtFile = new System.Windows.Forms.TextBox();
             this.contextMenuStrip4 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.clearAllBtn4 = new System.Windows.Forms.ToolStripMenuItem();
@@ -259,9 +259,9 @@ namespace ScreenSnip
             this.CheckAreaMenu,
             this.ClickCopyMenu,
             this.stampToolStripMenuItem,
-            this.toolBarHorizontaMenu,
+            this.toolBarHorizontalMenu,
             this.toolBarVerticalMenu,
-            this.ResetTooBarbtn,
+            this.ResetToolBarBtn,
             this.HLineMenu,
             this.CrossLineMenu,
             this.VLineMenu,
@@ -322,12 +322,12 @@ namespace ScreenSnip
             this.stampToolStripMenuItem.Text = "Stamp";
             this.stampToolStripMenuItem.Click += new System.EventHandler(this.stampToolStripMenuItem_Click);
             // 
-            // toolBarHorizontaMenu
+            // toolBarHorizontalMenu
             // 
-            this.toolBarHorizontaMenu.Name = "toolBarHorizontaMenu";
-            this.toolBarHorizontaMenu.Size = new System.Drawing.Size(211, 22);
-            this.toolBarHorizontaMenu.Text = "ToolBar Horizontal";
-            this.toolBarHorizontaMenu.Click += new System.EventHandler(this.toolBarHorizontaMenu_Click);
+            this.toolBarHorizontalMenu.Name = "toolBarHorizontalMenu";
+            this.toolBarHorizontalMenu.Size = new System.Drawing.Size(211, 22);
+            this.toolBarHorizontalMenu.Text = "ToolBar Horizontal";
+            this.toolBarHorizontalMenu.Click += new System.EventHandler(this.toolBarHorizontalMenu_Click);
             // 
             // toolBarVerticalMenu
             // 
@@ -336,12 +336,12 @@ namespace ScreenSnip
             this.toolBarVerticalMenu.Text = "ToolBar Vertical";
             this.toolBarVerticalMenu.Click += new System.EventHandler(this.toolBarVerticalMenu_Click);
             // 
-            // ResetTooBarbtn
+            // ResetToolBarBtn
             // 
-            this.ResetTooBarbtn.Name = "ResetTooBarbtn";
-            this.ResetTooBarbtn.Size = new System.Drawing.Size(211, 22);
-            this.ResetTooBarbtn.Text = "ResetTooBar";
-            this.ResetTooBarbtn.Click += new System.EventHandler(this.ResetTooBarbtn_Click);
+            this.ResetToolBarBtn.Name = "ResetToolBarBtn";
+            this.ResetToolBarBtn.Size = new System.Drawing.Size(211, 22);
+            this.ResetToolBarBtn.Text = "ResetTooBar";
+            this.ResetToolBarBtn.Click += new System.EventHandler(this.ResetToolBarBtn_Click);
             // 
             // HLineMenu
             // 
@@ -674,7 +674,7 @@ namespace ScreenSnip
             // 
             this.ColorBtn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ColorRedBtn3,
-            this.ColorYelloWBtn2,
+            this.ColorYellowBtn2,
             this.ColorBlueBtn2,
             this.ColorPinkBtn2,
             this.ColorGreenBtn2});
@@ -690,12 +690,12 @@ namespace ScreenSnip
             this.ColorRedBtn3.Text = "Red";
             this.ColorRedBtn3.Click += new System.EventHandler(this.ColorRedBtn3_Click);
             // 
-            // ColorYelloWBtn2
+            // ColorYellowBtn2
             // 
-            this.ColorYelloWBtn2.Name = "ColorYelloWBtn2";
-            this.ColorYelloWBtn2.Size = new System.Drawing.Size(108, 22);
-            this.ColorYelloWBtn2.Text = "Yellow";
-            this.ColorYelloWBtn2.Click += new System.EventHandler(this.ColorYelloWBtn2_Click);
+            this.ColorYellowBtn2.Name = "ColorYellowBtn2";
+            this.ColorYellowBtn2.Size = new System.Drawing.Size(108, 22);
+            this.ColorYellowBtn2.Text = "Yellow";
+            this.ColorYellowBtn2.Click += new System.EventHandler(this.ColorYellowBtn2_Click);
             // 
             // ColorBlueBtn2
             // 
@@ -722,10 +722,10 @@ namespace ScreenSnip
             // 
             this.PenWidthBtn3.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.PenWidth1Btn3,
-            this.enWidth2Btn3,
-            this.enWidth3Btn3,
-            this.enWidth4Btn3,
-            this.enWidth5Btn3});
+            this.PenWidth2Btn3,
+            this.PenWidth3Btn3,
+            this.PenWidth4Btn3,
+            this.PenWidth5Btn3});
             this.PenWidthBtn3.ForeColor = System.Drawing.Color.White;
             this.PenWidthBtn3.Image = ((System.Drawing.Image)(resources.GetObject("PenWidthBtn3.Image")));
             this.PenWidthBtn3.Name = "PenWidthBtn3";
@@ -738,33 +738,33 @@ namespace ScreenSnip
             this.PenWidth1Btn3.Text = "PenWidth=1";
             this.PenWidth1Btn3.Click += new System.EventHandler(this.PenWidth1Btn2_Click);
             // 
-            // enWidth2Btn3
+            // PenWidth2Btn3
             // 
-            this.enWidth2Btn3.Name = "enWidth2Btn3";
-            this.enWidth2Btn3.Size = new System.Drawing.Size(140, 22);
-            this.enWidth2Btn3.Text = "PenWidth=2";
-            this.enWidth2Btn3.Click += new System.EventHandler(this.PenWidth2Btn2_Click);
+            this.PenWidth2Btn3.Name = "PenWidth2Btn3";
+            this.PenWidth2Btn3.Size = new System.Drawing.Size(140, 22);
+            this.PenWidth2Btn3.Text = "PenWidth=2";
+            this.PenWidth2Btn3.Click += new System.EventHandler(this.PenWidth2Btn2_Click);
             // 
-            // enWidth3Btn3
+            // PenWidth3Btn3
             // 
-            this.enWidth3Btn3.Name = "enWidth3Btn3";
-            this.enWidth3Btn3.Size = new System.Drawing.Size(140, 22);
-            this.enWidth3Btn3.Text = "PenWidth=3";
-            this.enWidth3Btn3.Click += new System.EventHandler(this.PenWidth3Btn2_Click);
+            this.PenWidth3Btn3.Name = "PenWidth3Btn3";
+            this.PenWidth3Btn3.Size = new System.Drawing.Size(140, 22);
+            this.PenWidth3Btn3.Text = "PenWidth=3";
+            this.PenWidth3Btn3.Click += new System.EventHandler(this.PenWidth3Btn2_Click);
             // 
-            // enWidth4Btn3
+            // PenWidth4Btn3
             // 
-            this.enWidth4Btn3.Name = "enWidth4Btn3";
-            this.enWidth4Btn3.Size = new System.Drawing.Size(140, 22);
-            this.enWidth4Btn3.Text = "PenWidth=4";
-            this.enWidth4Btn3.Click += new System.EventHandler(this.PenWidth4Btn2_Click);
+            this.PenWidth4Btn3.Name = "PenWidth4Btn3";
+            this.PenWidth4Btn3.Size = new System.Drawing.Size(140, 22);
+            this.PenWidth4Btn3.Text = "PenWidth=4";
+            this.PenWidth4Btn3.Click += new System.EventHandler(this.PenWidth4Btn2_Click);
             // 
-            // enWidth5Btn3
+            // PenWidth5Btn3
             // 
-            this.enWidth5Btn3.Name = "enWidth5Btn3";
-            this.enWidth5Btn3.Size = new System.Drawing.Size(140, 22);
-            this.enWidth5Btn3.Text = "PenWidth=5";
-            this.enWidth5Btn3.Click += new System.EventHandler(this.PenWidth5Btn2_Click);
+            this.PenWidth5Btn3.Name = "PenWidth5Btn3";
+            this.PenWidth5Btn3.Size = new System.Drawing.Size(140, 22);
+            this.PenWidth5Btn3.Text = "PenWidth=5";
+            this.PenWidth5Btn3.Click += new System.EventHandler(this.PenWidth5Btn2_Click);
             // 
             // FreeHandBtn3
             // 
@@ -880,7 +880,7 @@ namespace ScreenSnip
             this.EditTextBox.TabIndex = 2004;
             this.EditTextBox.Text = "";
             this.EditTextBox.Visible = false;
-            this.EditTextBox.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.richTextBox1_MouseDoubleClick);
+            this.EditTextBox.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.EditTextBox_MouseDoubleClick);
             // 
             // contextMenuStrip3
             // 
@@ -954,26 +954,26 @@ namespace ScreenSnip
             this.pictureBox4.TabIndex = 2005;
             this.pictureBox4.TabStop = false;
             this.pictureBox4.Visible = false;
-            this.pictureBox4.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.pictureBox2_MouseDoubleClick);
+            this.pictureBox4.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.pictureBox4_MouseDoubleClick);
             this.pictureBox4.MouseLeave += new System.EventHandler(this.pictureBox4_MouseLeave);
             this.pictureBox4.MouseHover += new System.EventHandler(this.pictureBox4_MouseHover);
             // 
             // PictureBox4Strip
             // 
             this.PictureBox4Strip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.PastImageMenu4,
+            this.PasteImageMenu4,
             this.ZoomInMenu4,
             this.ZoomOutMenu4,
             this.CloseImageMenu4});
             this.PictureBox4Strip.Name = "contextMenuStrip2";
             this.PictureBox4Strip.Size = new System.Drawing.Size(139, 92);
             // 
-            // PastImageMenu4
+            // PasteImageMenu4
             // 
-            this.PastImageMenu4.Name = "PastImageMenu4";
-            this.PastImageMenu4.Size = new System.Drawing.Size(138, 22);
-            this.PastImageMenu4.Text = "Paste Image";
-            this.PastImageMenu4.Click += new System.EventHandler(this.PastImageMenu4_Click);
+            this.PasteImageMenu4.Name = "PasteImageMenu4";
+            this.PasteImageMenu4.Size = new System.Drawing.Size(138, 22);
+            this.PasteImageMenu4.Text = "Paste Image";
+            this.PasteImageMenu4.Click += new System.EventHandler(this.PasteImageMenu4_Click);
             // 
             // ZoomInMenu4
             // 
@@ -1015,7 +1015,7 @@ namespace ScreenSnip
             this.PasteImage5Menu5,
             this.ZoomIn5Menu5,
             this.ZoomOut5Menu5,
-            this.CLoseMenu5});
+            this.CloseMenu5});
             this.PictureBox5Strip.Name = "PictureBox5Strip";
             this.PictureBox5Strip.Size = new System.Drawing.Size(142, 92);
             // 
@@ -1040,12 +1040,12 @@ namespace ScreenSnip
             this.ZoomOut5Menu5.Text = "ZoomOut5-";
             this.ZoomOut5Menu5.Click += new System.EventHandler(this.ZoomOut5Menu5_Click);
             // 
-            // CLoseMenu5
+            // CloseMenu5
             // 
-            this.CLoseMenu5.Name = "CLoseMenu5";
-            this.CLoseMenu5.Size = new System.Drawing.Size(141, 22);
-            this.CLoseMenu5.Text = "CLose";
-            this.CLoseMenu5.Click += new System.EventHandler(this.CLoseMenu5_Click);
+            this.CloseMenu5.Name = "CloseMenu5";
+            this.CloseMenu5.Size = new System.Drawing.Size(141, 22);
+            this.CloseMenu5.Text = "CLose";
+            this.CloseMenu5.Click += new System.EventHandler(this.CloseMenu5_Click);
             // 
             // txtFile
             // 

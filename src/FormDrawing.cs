@@ -35,7 +35,7 @@ namespace ScreenSnip
         private List<RectangleList> MyRectangles = new List<RectangleList>();
         private List<RectangleList> SelectArea = new List<RectangleList>();
         private List<EllipseList> MyEllipses = new List<EllipseList>();
-        private List<CircleList> MyCycles = new List<CircleList>();
+        private List<CircleList> MyCircles = new List<CircleList>();
         private List<FreeHandList> MyFreeHands = new List<FreeHandList>();
 
         private List<Point> MyPoints = new List<Point>();
@@ -57,7 +57,7 @@ namespace ScreenSnip
         private int OriginalHeight;
         private int OriginalWidth5;
         private int OriginalHeight5;
-        private int picturePoiner;
+        private int picturePointer;
 
         public FormDrawing()
         {
@@ -1521,7 +1521,7 @@ namespace ScreenSnip
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (MyCycles != null && MyCycles.Any()) 
+            if (MyCircles != null && MyCircles.Any()) 
             { q1 += 1; }
             if (q1 != 0) return true;
 
@@ -1572,7 +1572,7 @@ namespace ScreenSnip
             MyRectangles.Clear();
 
             MyEllipses.Clear();
-            MyCycles.Clear();
+            MyCircles.Clear();
             MyPoints.Clear();
 
             FreeHandPath.Reverse();
@@ -1679,29 +1679,29 @@ namespace ScreenSnip
         /// <summary>
         /// Receives keys before child controls because the form's KeyPreview is set. C clears
         /// everything, unless it is typed into the name or text box. Plus and minus zoom whichever
-        /// image box the mouse last hovered, tracked in picturePoiner.
+        /// image box the mouse last hovered, tracked in picturePointer.
         /// </summary>
         private void FormDrawing_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.C && !(ActiveControl is TextBoxBase)) { CleanAll(); return; }
             else if (e.KeyCode == Keys.Oemplus)
             {
-                if (picturePoiner == 4)
+                if (picturePointer == 4)
                 {
                     ZoomInMenu4.PerformClick();
                 }
-                else if (picturePoiner == 5)
+                else if (picturePointer == 5)
                 {
                     ZoomIn5Menu5.PerformClick();
                 }
             }
             else if (e.KeyCode == Keys.OemMinus)
             {
-                if (picturePoiner == 4)
+                if (picturePointer == 4)
                 {
                     ZoomOutMenu4.PerformClick();
                 }
-                else if (picturePoiner == 5)
+                else if (picturePointer == 5)
                 {
                     ZoomOut5Menu5.PerformClick();
                 }
@@ -1785,7 +1785,7 @@ namespace ScreenSnip
             EditTextBox.Text = str1;
         }
 
-        private void toolBarHorizontaMenu_Click(object sender, EventArgs e)
+        private void toolBarHorizontalMenu_Click(object sender, EventArgs e)
         {
             ToolbarMenu.Dock = DockStyle.Top;
             ToolBarPanel.Size = new Size(700, 27);
@@ -1798,7 +1798,7 @@ namespace ScreenSnip
             ToolBarPanel.Size = new Size(35, 500);
             ToolBarPanel.Visible = true;
         }
-        private void ResetTooBarbtn_Click(object sender, EventArgs e)
+        private void ResetToolBarBtn_Click(object sender, EventArgs e)
         {
             ToolBarPanel.Location = new Point(935, 2);
             txtFile.Location = new Point(1637, 0);
@@ -2931,7 +2931,7 @@ namespace ScreenSnip
             pictureBox1.Invalidate();
         }
 
-        private void ColorYelloWBtn2_Click(object sender, EventArgs e)
+        private void ColorYellowBtn2_Click(object sender, EventArgs e)
         {
             PenColor = Color.Yellow;
             pictureBox1.Invalidate();
@@ -3168,7 +3168,7 @@ namespace ScreenSnip
         /// Double-clicking the edit box commits its text as a drawn item at the box's position,
         /// hides the box and switches to move mode.
         /// </summary>
-        private void richTextBox1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void EditTextBox_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             StringList l = new StringList();
 
@@ -3258,7 +3258,7 @@ namespace ScreenSnip
             TwoPictureBtn3.PerformClick();
         }
 
-        private void pictureBox2_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void pictureBox4_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             pictureBox4.Visible = false;
         }
@@ -3267,7 +3267,7 @@ namespace ScreenSnip
         /// The box is sized to the image's own pixel size, and that size is the baseline for
         /// zooming.
         /// </summary>
-        private void PastImageMenu4_Click(object sender, EventArgs e)
+        private void PasteImageMenu4_Click(object sender, EventArgs e)
         {
             if (Clipboard.ContainsImage())
             {
@@ -3376,7 +3376,7 @@ namespace ScreenSnip
             }
         }
 
-        private void CLoseMenu5_Click(object sender, EventArgs e)
+        private void CloseMenu5_Click(object sender, EventArgs e)
         {
             pictureBox5.Visible = false;
         }
@@ -3414,22 +3414,22 @@ namespace ScreenSnip
         /// </summary>
         private void pictureBox4_MouseHover(object sender, EventArgs e)
         {
-            picturePoiner = 4;
+            picturePointer = 4;
         }
 
         private void pictureBox5_MouseHover(object sender, EventArgs e)
         {
-            picturePoiner = 5;
+            picturePointer = 5;
         }
 
         private void pictureBox5_MouseLeave(object sender, EventArgs e)
         {
-            picturePoiner = 0;
+            picturePointer = 0;
         }
 
         private void pictureBox4_MouseLeave(object sender, EventArgs e)
         {
-            picturePoiner = 0;
+            picturePointer = 0;
         }
 
         /// <summary>

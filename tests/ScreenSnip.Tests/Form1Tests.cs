@@ -125,9 +125,9 @@ namespace ScreenSnip.Tests
                 Assert.True(overlay.Visible);
                 // Without a window manager in Xvfb, Mono reports every window state as Normal, so
                 // the size menus are only run here.
-                Click(form1, "maximaunSizeToolStripMenuItem");
+                Click(form1, "maximumSizeToolStripMenuItem");
                 Click(form1, "normalSizeToolStripMenuItem");
-                Click(form1, "minimaunSizeToolStripMenuItem");
+                Click(form1, "minimumSizeToolStripMenuItem");
                 var tray = Field<NotifyIcon>(form1, "notifyIcon1");
                 Raise(tray, "OnMouseDoubleClick", Mouse(1, 1, 2));
                 Assert.True(form1.ShowInTaskbar);

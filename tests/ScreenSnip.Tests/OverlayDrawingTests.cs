@@ -214,7 +214,7 @@ namespace ScreenSnip.Tests
                 Assert.Equal(Color.Red.ToArgb(), red.GetPixel(200, 200).ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), red.GetPixel(400, 200).ToArgb());
                 Assert.NotEqual(Color.Red.ToArgb(), red.GetPixel(200, 202).ToArgb());
-                Click(overlay, "enWidth5Btn3");
+                Click(overlay, "PenWidth5Btn3");
                 var wide = Render(overlay.pictureBox1);
                 Assert.Equal(Color.Red.ToArgb(), wide.GetPixel(200, 202).ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), wide.GetPixel(402, 200).ToArgb());

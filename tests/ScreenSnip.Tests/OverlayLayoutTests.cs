@@ -43,7 +43,7 @@ namespace ScreenSnip.Tests
                 Assert.Equal(new Size(200, 100), box5.Size);
 
                 Click(overlay, "CloseImageMenu4");
-                Click(overlay, "CLoseMenu5");
+                Click(overlay, "CloseMenu5");
                 Assert.False(box4.Visible || box5.Visible);
                 Click(overlay, "ShowPictureBox2Menu");
                 DoubleClick(box4, 5, 5);
@@ -98,13 +98,13 @@ namespace ScreenSnip.Tests
                 Click(overlay, "toolBarVerticalMenu");
                 Assert.Equal(DockStyle.Left, overlay.ToolbarMenu.Dock);
                 Assert.Equal(new Size(35, 500), panel.Size);
-                Click(overlay, "toolBarHorizontaMenu");
+                Click(overlay, "toolBarHorizontalMenu");
                 Assert.Equal(DockStyle.Top, overlay.ToolbarMenu.Dock);
                 Assert.Equal(new Size(700, 27), panel.Size);
                 Click(overlay, "HideBtn3");
                 Assert.False(panel.Visible);
                 Assert.Equal(new Point(343, 12), panel.Location);
-                Click(overlay, "ResetTooBarbtn");
+                Click(overlay, "ResetToolBarBtn");
                 Assert.Equal(new Point(935, 2), panel.Location);
                 Assert.Equal(new Point(1637, 0), overlay.txtFile.Location);
                 panel.Location = new Point(10, 10);
