@@ -61,8 +61,7 @@ namespace ScreenSnip
             // The form starts minimized, and the startup capture immediately shows the drawing
             // window.
             this.WindowState = FormWindowState.Minimized;
-            DateTime now1 = DateTime.Now;
-            NowString = now1.ToString("yyyyMMdd_HHmmss");
+            NowString = DateTime.Now.ToString("yyyyMMdd_HHmmss");
             FileName = NowString;
             Location = Settings.Default.thisLocation;
             // The saved file name overrides the timestamp set just above.
@@ -78,17 +77,15 @@ namespace ScreenSnip
             TopMost = false;
             // DisplayIndex is never changed here, so captures always come from the first entry of
             // Screen.AllScreens.
-            int scrIndex = DisplayIndex;
-            Rectangle bounds = Screen.AllScreens[scrIndex].WorkingArea;
-            bounds.Height = bounds.Height ;
-            Rectangle t1 = Screen.AllScreens[scrIndex].Bounds;
+            Rectangle workingArea = Screen.AllScreens[DisplayIndex].WorkingArea;
+            Rectangle screenBounds = Screen.AllScreens[DisplayIndex].Bounds;
 
             // The bitmap takes the working-area size, but the copy starts at the screen's
             // full-bounds origin. The captured region is a working-area-sized rectangle anchored
             // at the screen's top-left corner.
-            Bitmap bmp1 = new Bitmap(bounds.Width, bounds.Height);
+            Bitmap bmp1 = new Bitmap(workingArea.Width, workingArea.Height);
             Graphics g = Graphics.FromImage(bmp1);
-            g.CopyFromScreen(t1.X, t1.Y, 0, 0, bounds.Size);
+            g.CopyFromScreen(screenBounds.X, screenBounds.Y, 0, 0, workingArea.Size);
             g.Dispose();
 
             formDrawing.pictureBox1.Image = bmp1;
@@ -161,21 +158,18 @@ namespace ScreenSnip
             // The tool is hidden before the copy so it does not appear in the capture.
             this.Hide();
             Bitmap bmp1;
-            DateTime now1 = DateTime.Now;
             // The file name becomes a timestamp such as yyyyMMdd_HHmmss, replacing any name from
             // settings or the buttons.
-            NowString = now1.ToString("yyyyMMdd_HHmmss");
+            NowString = DateTime.Now.ToString("yyyyMMdd_HHmmss");
             FileName = NowString;
 
-            int scrIndex = DisplayIndex;
-            Rectangle bounds = Screen.AllScreens[scrIndex].WorkingArea;
-            bounds.Height = bounds.Height ;
+            Rectangle workingArea = Screen.AllScreens[DisplayIndex].WorkingArea;
 
-            Rectangle t1= Screen.AllScreens[scrIndex].Bounds;
+            Rectangle screenBounds = Screen.AllScreens[DisplayIndex].Bounds;
 
-            bmp1 = new Bitmap(bounds.Width, bounds.Height);
+            bmp1 = new Bitmap(workingArea.Width, workingArea.Height);
             Graphics g = Graphics.FromImage(bmp1);
-            g.CopyFromScreen(t1.X, t1.Y, 0, 0, bounds.Size, CopyPixelOperation.SourceCopy);
+            g.CopyFromScreen(screenBounds.X, screenBounds.Y, 0, 0, workingArea.Size, CopyPixelOperation.SourceCopy);
             g.Dispose();
 
             Image replaced = formDrawing.pictureBox1.Image;
@@ -210,7 +204,6 @@ namespace ScreenSnip
 
         private void FileName_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            FileName = "1";
             // Clipboard text replaces the name. When the clipboard holds no text, the name becomes
             // empty.
             FileName = Clipboard.GetText();
@@ -227,11 +220,9 @@ namespace ScreenSnip
         {
             if (FileName != "")
             {
-                string str = FileName;
                 // This is only reached with a non-empty name. It drops the last character, so
                 // "Capture1" becomes "Capture".
-                string str1 = str.Remove(str.Length - 1, 1);
-                FileName = str1;
+                FileName = FileName.Remove(FileName.Length - 1, 1);
             }
             else FileName = "Capture";
         }
@@ -288,64 +279,64 @@ namespace ScreenSnip
             formDrawing.TopMost = false;
 
             string path= Directory.GetCurrentDirectory();
-            string path1 = path + @"\Temp";
-            if (!Directory.Exists(path1))
-                Directory.CreateDirectory(path1);
+            string pathTemp = path + @"\Temp";
+            if (!Directory.Exists(pathTemp))
+                Directory.CreateDirectory(pathTemp);
 
             string pathScreenCopy = path + @"\ScreenCopy";
-            string pathDocs = pathScreenCopy;
+            string screenCopyRoot = pathScreenCopy;
             // The dated subfolder is named with eight digits of the date, so all captures from one
             // day share a folder.
             NowString = DateTime.Now.ToString("yyyyMMdd");
              pathScreenCopy= pathScreenCopy +  @"\" + NowString;
 
-            string path0 = pathDocs + @"\0.png";
+            string templatePng = screenCopyRoot + @"\0.png";
  
-            string path1a = pathScreenCopy + @"\0.png";
+            string datedPng = pathScreenCopy + @"\0.png";
             // A 0.png in the ScreenCopy root acts as a template and is copied into the dated
             // folder. Without a template, empty 0.png files are created in both places. An
             // existing 0.png in the dated folder is never overwritten.
             if (!Directory.Exists(pathScreenCopy))
             {
-                if (!File.Exists(path0))
+                if (!File.Exists(templatePng))
                 {
                     Directory.CreateDirectory(pathScreenCopy);
-                    File.Create(path0).Dispose();
-                    File.Create(path1a).Dispose();
+                    File.Create(templatePng).Dispose();
+                    File.Create(datedPng).Dispose();
                   
                 }
                 else
                 {
                     Directory.CreateDirectory(pathScreenCopy);
-                    File.Copy(path0, path1a);
+                    File.Copy(templatePng, datedPng);
                 }
             }
             else
             {
-                if (!File.Exists(path0))
+                if (!File.Exists(templatePng))
                 {
-                    File.Create(path0).Dispose();
-                    if (!File.Exists(path1a)) File.Create(path1a).Dispose();
+                    File.Create(templatePng).Dispose();
+                    if (!File.Exists(datedPng)) File.Create(datedPng).Dispose();
                 }
-                else if (File.Exists(path0))
+                else
                 {
-                    if (!File.Exists(path1a))   File.Copy(path0, path1a);
+                    if (!File.Exists(datedPng))   File.Copy(templatePng, datedPng);
                 }
             }
-            string path2 = pathScreenCopy + @"\Docs";
-            if (!Directory.Exists(path2))
-                Directory.CreateDirectory(path2);
+            string pathDatedDocs = pathScreenCopy + @"\Docs";
+            if (!Directory.Exists(pathDatedDocs))
+                Directory.CreateDirectory(pathDatedDocs);
 
-            string path22 = Directory.GetCurrentDirectory() + @"\Docs\ShortWord.dat";
-            string destinationFile1 = path2 + @"\ShortWord.dat";
+            string sourceShortWord = Directory.GetCurrentDirectory() + @"\Docs\ShortWord.dat";
+            string destinationShortWord = pathDatedDocs + @"\ShortWord.dat";
              
             // These copies overwrite earlier ones. A Docs source file missing beside the current
             // directory is not copied.
-            if (File.Exists(path22)) File.Copy(path22, destinationFile1, true);
+            if (File.Exists(sourceShortWord)) File.Copy(sourceShortWord, destinationShortWord, true);
 
-            string path23 = Directory.GetCurrentDirectory() + @"\Docs\Memo.txt";
-            string destinationFile = path2 + @"\Memo.txt";
-            if (File.Exists(path23)) File.Copy(path23, destinationFile, true);
+            string sourceMemo = Directory.GetCurrentDirectory() + @"\Docs\Memo.txt";
+            string destinationMemo = pathDatedDocs + @"\Memo.txt";
+            if (File.Exists(sourceMemo)) File.Copy(sourceMemo, destinationMemo, true);
 
             if (Directory.Exists(pathScreenCopy))
             {
@@ -369,29 +360,28 @@ namespace ScreenSnip
                     Path.GetDirectoryName(openFileDialog1.FileName);
                 // These paths point at a Docs subfolder of the chosen folder, which this method
                 // does not create or fill.
-                destinationFile = pathScreenCopy + @"\Docs\Memo.txt";
-                destinationFile1 = pathScreenCopy + @"\Docs\ShortWord.dat";
+                destinationMemo = pathScreenCopy + @"\Docs\Memo.txt";
+                destinationShortWord = pathScreenCopy + @"\Docs\ShortWord.dat";
             }
             else
             {
                 FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
-                string path01 = Directory.GetCurrentDirectory();
-                folderBrowserDialog1.SelectedPath = path01;
+                folderBrowserDialog1.SelectedPath = Directory.GetCurrentDirectory();
                 folderBrowserDialog1.ShowNewFolderButton = true;
                 if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                 {
                     pathScreenCopy = folderBrowserDialog1.SelectedPath;
-                    destinationFile = pathScreenCopy + @"\Docs\Memo.txt";
-                    destinationFile1 = pathScreenCopy + @"\Docs\ShortWord.dat";
+                    destinationMemo = pathScreenCopy + @"\Docs\Memo.txt";
+                    destinationShortWord = pathScreenCopy + @"\Docs\ShortWord.dat";
                 }
                 folderBrowserDialog1.Dispose();
             }
             Settings.Default.pathScreenCopy = pathScreenCopy;
             // pathDocs always records the dated Docs folder, even when another capture folder was
             // chosen.
-            Settings.Default.pathDocs = path2;
-            Settings.Default.TextEditFile1 = destinationFile;
-            Settings.Default.TextEditFile3 = destinationFile1;
+            Settings.Default.pathDocs = pathDatedDocs;
+            Settings.Default.TextEditFile1 = destinationMemo;
+            Settings.Default.TextEditFile3 = destinationShortWord;
             Settings.Default.Save();
             formDrawing.TopMost = true;
         }
@@ -409,7 +399,7 @@ namespace ScreenSnip
         private extern static void ReleaseCapture();
 
         [DllImport("user32.DLL", EntryPoint = "SendMessage")]
-        private extern static void SendMessage(System.IntPtr one, int two, int three, int four);
+        private extern static void SendMessage(System.IntPtr hWnd, int msg, int wParam, int lParam);
 
         private void panel1_MouseDown(object sender, MouseEventArgs e)
         {
