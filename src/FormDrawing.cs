@@ -91,10 +91,7 @@ namespace ScreenSnip
             
             // The default file name is the current time as yyyyMMdd_HHmmss. Counter suffixes like
             // "(1)" are appended to it later by the copy routines.
-            DateTime dt = DateTime.Now;
-            string dt1 = dt.ToString("yyyyMMdd_HHmmss");
-
-            txtFile.Text = dt1;
+            txtFile.Text = DateTime.Now.ToString("yyyyMMdd_HHmmss");
             ToolbarMenu.Focus();
             // "NULL" matches no case in the mouse or paint switches, so no tool is active until
             // the user picks one.
@@ -329,11 +326,10 @@ namespace ScreenSnip
                         // nothing has matched yet, and it is not reset on a miss.
                         if (SearchIndex >= 0 && SearchIndex != HLines.Count - 1)
                         {
-                            LineList l0 = new LineList();
                             int index = HLines.Count - 1;
-                            l0 = HLines[index];
+                            LineList last = HLines[index];
                             HLines[index] = HLines[SearchIndex];
-                            HLines[SearchIndex] = l0;
+                            HLines[SearchIndex] = last;
                             SearchIndex = HLines.Count - 1;
                         }
                     }
@@ -780,7 +776,6 @@ namespace ScreenSnip
                             l.X2 = HX2;
                             l.Y2 = HY2;
                             HLines.Add(l);
-                            int index = HLines.Count - 1;
                         }
                         break;
                     // After one vertical line is drawn the mode switches to CopyVLine, so the next
@@ -815,13 +810,13 @@ namespace ScreenSnip
                             Rl.SetRectangleList(StartX, CurX, StartY, CurY);
                             if (Rl.Width > 10 && Rl.Height > 10)
                             {
-                                var bitmap0 = capturearea(pictureBox1, Rl);
-                                bitmap0.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                                FormAdamFlip f3 = new FormAdamFlip(new Size(Rl.Width, Rl.Height));
+                                var bitmap = CaptureArea(pictureBox1, Rl);
+                                bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                                FormAdamFlip flipForm = new FormAdamFlip(new Size(Rl.Width, Rl.Height));
                                 TopMost = false;
-                                f3.TopMost = true;
-                                f3.pictureBox1.Image = bitmap0;
-                                f3.Show();
+                                flipForm.TopMost = true;
+                                flipForm.pictureBox1.Image = bitmap;
+                                flipForm.Show();
                             }
                         }
                         break;
@@ -834,15 +829,14 @@ namespace ScreenSnip
                             Rl.SetRectangleList(StartX, CurX, StartY, CurY);
                             if (Rl.Width > 10 && Rl.Height > 10)
                             {
-                                var bitmap0 = capturearea(pictureBox1, Rl);
-                                Clipboard.SetImage(bitmap0);
-                                DateTime dt = DateTime.Now;
-                                string filename = dt.ToString("2020-yyyy-MM-dd-HH-mm-ss") + ".png";
+                                var bitmap = CaptureArea(pictureBox1, Rl);
+                                Clipboard.SetImage(bitmap);
+                                string filename = DateTime.Now.ToString("2020-yyyy-MM-dd-HH-mm-ss") + ".png";
                                 Directory.CreateDirectory(@"C:\Picture\");
                                 filename = @"C:\Picture\" + filename;
-                                bitmap0.Save(filename, System.Drawing.Imaging.ImageFormat.Png);
-                                SoundPlayer sp1 = new SoundPlayer(Properties.Resources.ding);
-                                sp1.Play();
+                                bitmap.Save(filename, System.Drawing.Imaging.ImageFormat.Png);
+                                SoundPlayer player = new SoundPlayer(Properties.Resources.ding);
+                                player.Play();
                             }
                         }
                         break;
@@ -863,8 +857,8 @@ namespace ScreenSnip
                                 Settings.Default.Point1 = Point1;
                                 Settings.Default.Point2 = Point2;
                                 Settings.Default.Save();
-                                SoundPlayer sp1 = new SoundPlayer(Properties.Resources.ding);
-                                sp1.Play();
+                                SoundPlayer player = new SoundPlayer(Properties.Resources.ding);
+                                player.Play();
                             }
                         }
                         break;
@@ -1409,13 +1403,12 @@ namespace ScreenSnip
         /// Copies the given area of the live screen, not the control's drawing. The area is
         /// converted from control to screen coordinates, so anything on screen there is captured.
         /// </summary>
-        private Bitmap capturearea(Control control, RectangleList DrawRectangle)
+        private Bitmap CaptureArea(Control control, RectangleList DrawRectangle)
         {
             Rectangle DrawRect = new Rectangle(DrawRectangle.X1, DrawRectangle.Y1, DrawRectangle.Width, DrawRectangle.Height);
-            Size size = DrawRect.Size;
-            Bitmap bitmap = new Bitmap(size.Width, size.Height);
+            Bitmap bitmap = new Bitmap(DrawRect.Width, DrawRect.Height);
             using (Graphics g = Graphics.FromImage(bitmap)) g.CopyFromScreen(
-              control.PointToScreen(new Point(DrawRectangle.X1, DrawRectangle.Y1)), new Point(0, 0), new Size(size.Width, size.Height));
+              control.PointToScreen(new Point(DrawRectangle.X1, DrawRectangle.Y1)), new Point(0, 0), DrawRect.Size);
             return bitmap;
         }
 
@@ -1424,7 +1417,7 @@ namespace ScreenSnip
         /// front. In both branches a file named after the current txtFile text plus ".png" in the
         /// working directory is deleted if present. Errors are only logged.
         /// </summary>
-        private void showfile()
+        private void ShowFile()
         {
             TopMost = false;
             string file = txtFile.Text + ".png";
@@ -1473,9 +1466,9 @@ namespace ScreenSnip
 
             Bitmap specificRect = new Bitmap(DrawRectangle.Width, DrawRectangle.Height);
             Graphics graphics = Graphics.FromImage(specificRect);
-            graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-            graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
-            graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+            graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+            graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
+            graphics.CompositingQuality = CompositingQuality.HighQuality;
             graphics.DrawImage(savedImage, 0, 0, DrawRect, GraphicsUnit.Pixel);
             graphics.Dispose();
             savedImage.Dispose();
@@ -1541,19 +1534,6 @@ namespace ScreenSnip
             { q1 += 1; }
             if (q1 != 0) return true;
 
-            if (HLines != null && HLines.Any()) 
-            { q1 += 1; }
-            if (q1 != 0) return true;
-
-            if (HLines != null && HLines.Any()) 
-            { q1 += 1; }
-            if (q1 != 0) return true;
-
-            if (HLines != null && HLines.Any()) 
-            { q1 += 1; }
-            if (q1 != 0) return true;
-
-
             return false;
         }
 
@@ -1575,7 +1555,6 @@ namespace ScreenSnip
             MyCircles.Clear();
             MyPoints.Clear();
 
-            FreeHandPath.Reverse();
             FreeHandPath.Reset();
 
             MyStrings.Clear();
@@ -1668,10 +1647,10 @@ namespace ScreenSnip
             // The counter advances after every copy; TrimLast3 is the only place shown that resets
             // it to 1.
             txtFileCount += 1;
-            SoundPlayer sp1 = new SoundPlayer(Properties.Resources.ding);
-            sp1.Play();
+            SoundPlayer player = new SoundPlayer(Properties.Resources.ding);
+            player.Play();
             Thread.Sleep(200);
-            showfile();
+            ShowFile();
             TopMost = true;
             pictureBox1.Invalidate();
         }
@@ -1764,10 +1743,7 @@ namespace ScreenSnip
 
         private void resetToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DateTime dt = DateTime.Now;
-            string dt1 = dt.ToString("yyyyMMdd_HHmmss");
-
-            txtFile.Text = dt1;
+            txtFile.Text = DateTime.Now.ToString("yyyyMMdd_HHmmss");
         }
 
         /// <summary>
@@ -1776,13 +1752,11 @@ namespace ScreenSnip
         /// </summary>
         private void stampToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DateTime dt = DateTime.Now;
-            string dt1 = dt.ToString("yyyy-MM-dd HH:mm:ss");
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
             DrawCase = "Text";
             EditTextBox.Visible = true;
-            string str1 = "T字報價表\n" + dt1;
-            EditTextBox.Text = str1;
+            EditTextBox.Text = "T字報價表\n" + now;
         }
 
         private void toolBarHorizontalMenu_Click(object sender, EventArgs e)
@@ -2118,7 +2092,6 @@ namespace ScreenSnip
                 case "FreeHand":
                     {
                         MultiLine_ON = "OFF";
-                        FreeHandPath.Reverse();
                         FreeHandPath.Reset();
                         pictureBox1.Invalidate();
                     }
@@ -2733,42 +2706,42 @@ namespace ScreenSnip
         //*********************************************************************************
         private void FullScreenCopy()
         {
-            int intCall = 24;
+            int skippedTop = 24;
             try
             {
                 #region Full Screen Copy
                 // The fourth screen, or the last one where there are fewer.
                 int scr = Math.Min(3, Screen.AllScreens.Length - 1);
-                Rectangle Rl = Screen.AllScreens[scr].WorkingArea;
+                Rectangle workingArea = Screen.AllScreens[scr].WorkingArea;
                 // The top 24 pixels of the working area are skipped; the copy starts 24 pixels
                 // down and is 24 pixels shorter.
-                Rl.Height = Rl.Height - intCall;
-                Rectangle Rl2 = Screen.AllScreens[scr].Bounds;
-                Bitmap Bm = new Bitmap(Rl.Width, Rl.Height);
+                workingArea.Height = workingArea.Height - skippedTop;
+                Rectangle screenBounds = Screen.AllScreens[scr].Bounds;
+                Bitmap bitmap = new Bitmap(workingArea.Width, workingArea.Height);
                 // Warns when the area is 1500 pixels wide or less, or 1000 high or less. The
                 // capture goes ahead anyway.
                 if (ShowCaptureAreaWarning == true)
                 {
-                    if (Rl.Width <= 1500 || Rl.Height <= 1000)
+                    if (workingArea.Width <= 1500 || workingArea.Height <= 1000)
                     {
                         MessageBox.Show("The Capture Area isn't Full Screen");
                     }
                 }
 
-                using (Graphics g = Graphics.FromImage(Bm)) g.CopyFromScreen(Rl2.X, Rl2.Y + intCall, 0, 0, Rl.Size);
-                string str = System.IO.Directory.GetCurrentDirectory();//'開始位置の絶対パス
+                using (Graphics g = Graphics.FromImage(bitmap)) g.CopyFromScreen(screenBounds.X, screenBounds.Y + skippedTop, 0, 0, workingArea.Size);
+                string currentFolder = Directory.GetCurrentDirectory();//'開始位置の絶対パス
                 // The name is read before the counter suffix below is updated, so this copy is
                 // saved under the previous name and the next copy gets the new one.
                 string file = txtFile.Text + ".png";
-                string temp0 = str + "\\" + @"Temp";
-                string temp = Path.Combine(str, "Temp", file);
-                if (Directory.Exists(temp0) == false)
+                string tempFolder = currentFolder + "\\" + @"Temp";
+                string tempFile = Path.Combine(currentFolder, "Temp", file);
+                if (Directory.Exists(tempFolder) == false)
                 {
-                    Directory.CreateDirectory(temp0);
+                    Directory.CreateDirectory(tempFolder);
                 }
                 // The image is written to a Temp folder under the working directory first, then
                 // copied over any same-named file in the configured folder.
-                Bm.Save(temp, System.Drawing.Imaging.ImageFormat.Png);
+                bitmap.Save(tempFile, System.Drawing.Imaging.ImageFormat.Png);
                 string[] tokens = txtFile.Text.Split('(');
                 txtFile.Text = tokens[0];
                 txtFile.Text = txtFile.Text + "(" + txtFileCount.ToString() + ")";
@@ -2782,16 +2755,16 @@ namespace ScreenSnip
                 string newfile = pathScreenCopy + @"\" + file;
                 try
                 {
-                    File.Copy(temp, newfile, true);
+                    File.Copy(tempFile, newfile, true);
                 }
                 catch (IOException e1)
                 {
                     Form1.Output000.WriteLine(e1.Message);
                 }
                 txtFileCount += 1;
-                SoundPlayer sp1 = new SoundPlayer(Properties.Resources.ding);
-                sp1.Play();
-                showfile();
+                SoundPlayer player = new SoundPlayer(Properties.Resources.ding);
+                player.Play();
+                ShowFile();
                 TopMost = true;
                 #endregion
             }
@@ -2828,15 +2801,15 @@ namespace ScreenSnip
             }
 
             Bitmap specificRect = GetScreenCopy(pictureBox1, Rl);
-            string str = System.IO.Directory.GetCurrentDirectory();//'開始位置の絶対パス
+            string currentFolder = Directory.GetCurrentDirectory();//'開始位置の絶対パス
             string file = txtFile.Text + ".png";
-            string temp0 = str + "\\" + @"Temp";
-            string temp = Path.Combine(str, "Temp", file);
-            if (Directory.Exists(temp0) == false)
+            string tempFolder = currentFolder + "\\" + @"Temp";
+            string tempFile = Path.Combine(currentFolder, "Temp", file);
+            if (Directory.Exists(tempFolder) == false)
             {
-                Directory.CreateDirectory(temp0);
+                Directory.CreateDirectory(tempFolder);
             }
-            specificRect.Save(temp, System.Drawing.Imaging.ImageFormat.Png);
+            specificRect.Save(tempFile, System.Drawing.Imaging.ImageFormat.Png);
 
             string[] tokens = txtFile.Text.Split('(');
             txtFile.Text = tokens[0];
@@ -2851,17 +2824,17 @@ namespace ScreenSnip
             Form1.Output000.WriteLine("newfil={0}", newfile);
             try
             {
-                File.Copy(temp, newfile, true);
+                File.Copy(tempFile, newfile, true);
             }
             catch (IOException e1)
             {
                 Form1.Output000.WriteLine(e1.Message);
             }
             txtFileCount += 1;
-            SoundPlayer sp1 = new SoundPlayer(Properties.Resources.ding);
-            sp1.Play();
+            SoundPlayer player = new SoundPlayer(Properties.Resources.ding);
+            player.Play();
             Thread.Sleep(200);
-            showfile();
+            ShowFile();
             TopMost = true;
             pictureBox1.Invalidate();
         }
@@ -2879,15 +2852,15 @@ namespace ScreenSnip
             CurY = pictureBox1.Height;
             Rl.SetRectangleList(StartX, CurX, StartY, CurY);
             Bitmap specificRect = GetScreenCopy(pictureBox1, Rl);
-            string str = System.IO.Directory.GetCurrentDirectory();//'開始位置の絶対パス
+            string currentFolder = Directory.GetCurrentDirectory();//'開始位置の絶対パス
             string file = txtFile.Text + ".log.png";
-            string temp0 = str + "\\" + @"Temp";
-            string temp = Path.Combine(str, "Temp", file);
-            if (File.Exists(temp0) == false)
+            string tempFolder = currentFolder + "\\" + @"Temp";
+            string tempFile = Path.Combine(currentFolder, "Temp", file);
+            if (File.Exists(tempFolder) == false)
             {
-                Directory.CreateDirectory(temp0);
+                Directory.CreateDirectory(tempFolder);
             }
-            specificRect.Save(temp, System.Drawing.Imaging.ImageFormat.Png);
+            specificRect.Save(tempFile, System.Drawing.Imaging.ImageFormat.Png);
             pictureBox1.Invalidate();
         }
 
@@ -2897,26 +2870,26 @@ namespace ScreenSnip
         /// </summary>
         private void LogFile2()
         {
-            int intCall = 24;
+            int skippedTop = 24;
             try
             {
                 #region Full Screen Copy
                 // The fourth screen, or the last one where there are fewer.
                 int scr = Math.Min(3, Screen.AllScreens.Length - 1);
-                Rectangle Rl = Screen.AllScreens[scr].WorkingArea;
-                Rl.Height = Rl.Height - intCall;
-                Rectangle Rl2 = Screen.AllScreens[scr].Bounds;
-                Bitmap Bm = new Bitmap(Rl.Width, Rl.Height);
-                using (Graphics g = Graphics.FromImage(Bm)) g.CopyFromScreen(Rl2.X, Rl2.Y + intCall, 0, 0, Rl.Size);
-                string str = System.IO.Directory.GetCurrentDirectory();//'開始位置の絶対パス
+                Rectangle workingArea = Screen.AllScreens[scr].WorkingArea;
+                workingArea.Height = workingArea.Height - skippedTop;
+                Rectangle screenBounds = Screen.AllScreens[scr].Bounds;
+                Bitmap bitmap = new Bitmap(workingArea.Width, workingArea.Height);
+                using (Graphics g = Graphics.FromImage(bitmap)) g.CopyFromScreen(screenBounds.X, screenBounds.Y + skippedTop, 0, 0, workingArea.Size);
+                string currentFolder = Directory.GetCurrentDirectory();//'開始位置の絶対パス
                 string file = txtFile.Text + ".log.png";
-                string temp0 = str + "\\" + @"Temp";
-                string temp = Path.Combine(str, "Temp", file);
-                if (File.Exists(temp0) == false)
+                string tempFolder = currentFolder + "\\" + @"Temp";
+                string tempFile = Path.Combine(currentFolder, "Temp", file);
+                if (File.Exists(tempFolder) == false)
                 {
-                    Directory.CreateDirectory(temp0);
+                    Directory.CreateDirectory(tempFolder);
                 }
-                Bm.Save(temp, System.Drawing.Imaging.ImageFormat.Png);
+                bitmap.Save(tempFile, System.Drawing.Imaging.ImageFormat.Png);
                 #endregion
             }
             catch (Exception e1)
@@ -3059,7 +3032,7 @@ namespace ScreenSnip
 
         private void CheckSelectAreaBtn3_Click(object sender, EventArgs e)
         {
-            CheckAreaMenu.PerformClick(); ;
+            CheckAreaMenu.PerformClick();
         }
 
         private void SelectAllAreaMenu_Click(object sender, EventArgs e)
@@ -3271,9 +3244,9 @@ namespace ScreenSnip
         {
             if (Clipboard.ContainsImage())
             {
-                var bitmap0 = Clipboard.GetImage();
-                OriginalWidth = bitmap0.Width;
-                OriginalHeight = bitmap0.Height;
+                var image = Clipboard.GetImage();
+                OriginalWidth = image.Width;
+                OriginalHeight = image.Height;
                 pictureBox4.Width = OriginalWidth;
                 pictureBox4.Height = OriginalHeight;
                 pictureBox4.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -3309,9 +3282,9 @@ namespace ScreenSnip
                 // pasted one's, else the box keeps its size.
                 if (OriginalWidth <= 0 || OriginalHeight <= 0)
                 {
-                    var bitmap0 = Clipboard.GetImage() ?? pictureBox4.Image;
-                    OriginalWidth = bitmap0?.Width ?? pictureBox4.Width;
-                    OriginalHeight = bitmap0?.Height ?? pictureBox4.Height;
+                    var image = Clipboard.GetImage() ?? pictureBox4.Image;
+                    OriginalWidth = image?.Width ?? pictureBox4.Width;
+                    OriginalHeight = image?.Height ?? pictureBox4.Height;
                 }
                 pictureBox4.Width = OriginalWidth;
                 pictureBox4.Height = OriginalHeight;
@@ -3330,9 +3303,9 @@ namespace ScreenSnip
         {
             if (Clipboard.ContainsImage())
             {
-                var bitmap0 = Clipboard.GetImage();
-                OriginalWidth5 = bitmap0.Width;
-                OriginalHeight5 = bitmap0.Height;
+                var image = Clipboard.GetImage();
+                OriginalWidth5 = image.Width;
+                OriginalHeight5 = image.Height;
                 pictureBox5.Width = OriginalWidth5;
                 pictureBox5.Height = OriginalHeight5;
                 pictureBox5.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -3364,9 +3337,9 @@ namespace ScreenSnip
                 // zero, and then as the first box does.
                 if (OriginalWidth5 <= 50 || OriginalHeight5 <= 50)
                 {
-                    var bitmap0 = Clipboard.GetImage() ?? pictureBox5.Image;
-                    OriginalWidth5 = bitmap0?.Width ?? pictureBox5.Width;
-                    OriginalHeight5 = bitmap0?.Height ?? pictureBox5.Height;
+                    var image = Clipboard.GetImage() ?? pictureBox5.Image;
+                    OriginalWidth5 = image?.Width ?? pictureBox5.Width;
+                    OriginalHeight5 = image?.Height ?? pictureBox5.Height;
                 }
                 pictureBox5.Width = OriginalWidth5;
                 pictureBox5.Height = OriginalHeight5;
@@ -3438,22 +3411,19 @@ namespace ScreenSnip
         /// </summary>
         private void OpenNewFolderMenu_Click(object sender, EventArgs e)
         {
-            DateTime dt1 = DateTime.Now;
-            string dt2 = dt1.ToString("yyyyMMdd");
             pathScreenCopy = Settings.Default.pathScreenCopy;
 
             if (Directory.Exists(pathScreenCopy) == true)
             {
                 TopMost = false;
 
-                var p1 = new System.Diagnostics.Process();
-                p1.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                p1.StartInfo.FileName = "explorer.exe";
-                string file = "\"" + pathScreenCopy + "\"";
-                p1.StartInfo.Arguments = file;
-                p1.StartInfo.UseShellExecute = false;
-                p1.StartInfo.CreateNoWindow = true;
-                p1.Start();
+                var explorer = new System.Diagnostics.Process();
+                explorer.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                explorer.StartInfo.FileName = "explorer.exe";
+                explorer.StartInfo.Arguments = "\"" + pathScreenCopy + "\"";
+                explorer.StartInfo.UseShellExecute = false;
+                explorer.StartInfo.CreateNoWindow = true;
+                explorer.Start();
             }
             else
             {
