@@ -2733,8 +2733,8 @@ namespace ScreenSnip
                 // The name is read before the counter suffix below is updated, so this copy is
                 // saved under the previous name and the next copy gets the new one.
                 string file = txtFile.Text + ".png";
-                string tempFolder = currentFolder + "\\" + @"Temp";
-                string tempFile = Path.Combine(currentFolder, "Temp", file);
+                string tempFolder = Path.Combine(currentFolder, "Temp");
+                string tempFile = Path.Combine(tempFolder, file);
                 if (Directory.Exists(tempFolder) == false)
                 {
                     Directory.CreateDirectory(tempFolder);
@@ -2803,8 +2803,8 @@ namespace ScreenSnip
             Bitmap specificRect = GetScreenCopy(pictureBox1, Rl);
             string currentFolder = Directory.GetCurrentDirectory();//'開始位置の絶対パス
             string file = txtFile.Text + ".png";
-            string tempFolder = currentFolder + "\\" + @"Temp";
-            string tempFile = Path.Combine(currentFolder, "Temp", file);
+            string tempFolder = Path.Combine(currentFolder, "Temp");
+            string tempFile = Path.Combine(tempFolder, file);
             if (Directory.Exists(tempFolder) == false)
             {
                 Directory.CreateDirectory(tempFolder);
@@ -2854,8 +2854,8 @@ namespace ScreenSnip
             Bitmap specificRect = GetScreenCopy(pictureBox1, Rl);
             string currentFolder = Directory.GetCurrentDirectory();//'開始位置の絶対パス
             string file = txtFile.Text + ".log.png";
-            string tempFolder = currentFolder + "\\" + @"Temp";
-            string tempFile = Path.Combine(currentFolder, "Temp", file);
+            string tempFolder = Path.Combine(currentFolder, "Temp");
+            string tempFile = Path.Combine(tempFolder, file);
             if (File.Exists(tempFolder) == false)
             {
                 Directory.CreateDirectory(tempFolder);
@@ -2883,8 +2883,8 @@ namespace ScreenSnip
                 using (Graphics g = Graphics.FromImage(bitmap)) g.CopyFromScreen(screenBounds.X, screenBounds.Y + skippedTop, 0, 0, workingArea.Size);
                 string currentFolder = Directory.GetCurrentDirectory();//'開始位置の絶対パス
                 string file = txtFile.Text + ".log.png";
-                string tempFolder = currentFolder + "\\" + @"Temp";
-                string tempFile = Path.Combine(currentFolder, "Temp", file);
+                string tempFolder = Path.Combine(currentFolder, "Temp");
+                string tempFile = Path.Combine(tempFolder, file);
                 if (File.Exists(tempFolder) == false)
                 {
                     Directory.CreateDirectory(tempFolder);
